@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using BizDraw.Core;
 
 namespace JalsaDex
 {
@@ -268,6 +267,30 @@ namespace JalsaDex
 
 		private void Ruler_Load(object sender, System.EventArgs e)
 		{
+		}
+	}
+
+	/// <summary>
+	/// A ruler unit. Scale is the number of inches in one unit, so one unit spans
+	/// Scale * ZoomFactor * dpi pixels.
+	/// </summary>
+	public class MeasureUnit
+	{
+		public static MeasureUnit cm = new MeasureUnit(1f / 2.54f);
+
+		private float _scale;
+
+		public float Scale
+		{
+			get
+			{
+				return _scale;
+			}
+		}
+
+		public MeasureUnit(float scale)
+		{
+			_scale = scale;
 		}
 	}
 }

@@ -34,6 +34,7 @@ namespace JalsaDex
         Front,
         Back,
         Inner_Left,
-        Inner_Right
+        Inner_Right,
+        Both_Sides
     }
 }
