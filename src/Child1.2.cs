@@ -1,8 +1,5 @@
 namespace JalsaDex;
 
-using BizDraw;
-using BizDraw.ComplexPolygon;
-using BizUtilities;
 using JalsaDex.Controls;
 using PdfSharp.Pdf;
 using System;

@@ -13,7 +13,6 @@ using System.ComponentModel;
 using System.Threading;
 using JalsaDex.Controls;
 using Excel = Microsoft.Office.Interop.Excel;
-using JalsaDex.ELTETIXMessageBox;
 
 namespace JalsaDex
 {

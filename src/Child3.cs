@@ -116,6 +116,10 @@ namespace JalsaDex
         #endregion
 
         public Template temp2 = new Template();
+        // Side hooks: Child2 and Child4 derive from Child3 and override these three.
+        protected virtual bool SideGridView { get { return MainForm.mainfrm.gridview3; } set { MainForm.mainfrm.gridview3 = value; } }
+        protected virtual string SideGridType { get { return MainForm.mainfrm.gridtype3; } set { MainForm.mainfrm.gridtype3 = value; } }
+        protected virtual Export_Side CardSide { get { return Export_Side.Inner_Right; } }
         private bool _designMode = true;
         /// <summary>
         /// The view zoom as a factor, where 1 is unscaled. Most sizing code resets it to 1 and
@@ -1823,7 +1827,7 @@ namespace JalsaDex
                     mindisc1 = a.mindisc1;
                     mindisc2 = a.mindisc2;
                     ft = a.fitwindwsize;
-                    MainForm.mainfrm.gridview3 = a.grid;
+                    SideGridView = a.grid;
                     if (dskimg != null)
                     {
                         brightness = a.bright;
@@ -1831,7 +1835,7 @@ namespace JalsaDex
                         gamma = a.gamma;
                         contrast = a.contrast;
                     }
-                    MainForm.mainfrm.gridtype3 = a.Gridtype;
+                    SideGridType = a.Gridtype;
                     gridsize = a.GridSize;
                     wd1 = a.size.Width;
                     ht1 = a.size.Height;
@@ -3670,7 +3674,7 @@ namespace JalsaDex
                     if (dskimg != null)
                     {
                         MainForm.mainfrm.panel9.Enabled = true;
-                        if (MainForm.mainfrm.panel1.Controls.Contains(child3))
+                        if (MainForm.mainfrm.panel1.Controls.Contains(this))
                         {
                             MainForm.mainfrm.trackBarGamma.Value = gamma;
                             MainForm.mainfrm.trackBar2.Value = brightness;
@@ -3879,7 +3883,7 @@ namespace JalsaDex
                 {
                     // The background image editor on the main form is only enabled while the inner
                     // right side is being exported.
-                    if (MainForm.mainfrm.MyActiveSide == Export_Side.Inner_Right)
+                    if (MainForm.mainfrm.MyActiveSide == CardSide)
                     {
                         MainForm.mainfrm.panel9.Enabled = true;
                         MainForm.mainfrm.pictureBox5.BackgroundImage = dskimg;
@@ -3932,12 +3936,12 @@ namespace JalsaDex
 
                 #region grid
 
-                if (MainForm.mainfrm.gridview3)
+                if (SideGridView)
                 {
                     float f = 0.4f;
                     tapen = new Pen(gridcolor);
                     grid = true;
-                    if (MainForm.mainfrm.gridtype3 == "Dotted Grid")
+                    if (SideGridType == "Dotted Grid")
                     {
                         // Dots are spaced 20 * 0.4 = 8 pixels apart. Each dot is a 1-pixel line
                         // from (i,j) to (i+1,j).
@@ -3950,7 +3954,7 @@ namespace JalsaDex
                         }
                     }
 
-                    if (MainForm.mainfrm.gridtype3 == "Checked Grid")
+                    if (SideGridType == "Checked Grid")
                     {
                         // Lines start one grid step in from the edge, so no grid line lies on the
                         // card edge itself.
@@ -3965,7 +3969,7 @@ namespace JalsaDex
                         }
                     }
                 }
-                if (!MainForm.mainfrm.gridview3)
+                if (!SideGridView)
                 {
                     grid = false;
                 }
@@ -4828,7 +4832,7 @@ namespace JalsaDex
                         }
 
                     }
-                    child3.Invalidate();
+                    this.Invalidate();
                 }
             }
             catch (Exception)
@@ -4886,7 +4890,7 @@ namespace JalsaDex
                         }
 
                     }
-                    child3.Invalidate();
+                    this.Invalidate();
                 }
             }
             catch (Exception)
@@ -4996,7 +5000,7 @@ namespace JalsaDex
                 }
 
             }
-            child3.Invalidate();
+            this.Invalidate();
         }
 
         /// <summary>
@@ -5029,7 +5033,7 @@ namespace JalsaDex
                 }
 
             }
-            child3.Invalidate();
+            this.Invalidate();
         }
 
         /// <summary>
@@ -5063,7 +5067,7 @@ namespace JalsaDex
                 }
 
             }
-            child3.Invalidate();
+            this.Invalidate();
         }
 
         /// <summary>
@@ -5098,7 +5102,7 @@ namespace JalsaDex
                 }
 
             }
-            child3.Invalidate();
+            this.Invalidate();
         }
         #endregion
 

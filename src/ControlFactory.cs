@@ -337,10 +337,10 @@ namespace JalsaDex
 
         }
 
-        public void retflag(Boolean b, MainForm m)
+        public void retflag(Boolean flag, MainForm m)
         {
             main = m;
-            flag = b;
+            this.flag = flag;
         }
     }
 

@@ -1,38 +1,8 @@
 namespace JalsaDex
 {
-    using BizDraw;
-    using BizDraw.Controls;
-    using BizDraw.Properties;
-    using BizDraw.Utility;
-    using BizLayer;
-    using BusinessLogic;
-    using BusinessLogic.Import.DB.Import_CSV_TAB;
-    using BusinessLogic.Import.DB.Import_DBF;
-    using BusinessLogic.Import.DB.Import_Excel;
-    using BusinessLogic.ImportFormula;
-    using BusinessLogic.LayoutSettings;
-    using BusinessLogic.Preview;
-    using BusinessLogic.Printing;
-    using BusinessLogic.Printing.Layoutsettingsforthermalprinter;
-    using BusinessLogic.Printing.PrinterLibrary;
-    using BusinessLogic.Printing.PrinterLibrary.Printslipstockreport;
-    using DataHelper;
-    using JalsaDex.Barcodegenarator;
-    using JalsaDex.BusinessLogic;
-    using JalsaDex.BusinessLogic.Export;
-    using JalsaDex.BusinessLogic.Import_from_DB;
-    using JalsaDex.BusinessLogic.Printer;
-    using JalsaDex.BusinessLogic.TCPClient;
-    using JalsaDex.BusinessLogic.TCPListner;
     using JalsaDex.Controls;
-    using JalsaDex.Design.FormDesigner;
-    using JalsaDex.Design.FormDesigner.Toolbox;
     using JalsaDex.Properties;
-    using JalsaDex.StartandEndForm;
-    using JalsaDex.UC_ShapeLibrary;
     using BarcodeLib;
-    using Excel;
-    using ODBCConnector;
     using PdfSharp;
     using PdfSharp.Drawing;
     using PdfSharp.Pdf;

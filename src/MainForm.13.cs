@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Resources;
-using BizDraw;
 
 using PdfSharp;
 using PdfSharp.Pdf;
@@ -144,7 +143,6 @@ namespace JalsaDex
             try
             {
                 Point currentpoint = new Point(0, 0);
-                Child1 wedding = ActiveMdiChild as Child1;
 
 
                 if (panel1.Controls.Contains(Child1.child))
@@ -735,7 +733,7 @@ namespace JalsaDex
 
                 // The dialog receives the copies C1 to C4, not the live sides. This lets it lay
                 // them out for printing without moving or resizing what is on screen.
-                PrintForm PF = new PrintForm();
+                Printing.PrintDocument2 PF = new Printing.PrintDocument2();
                 PF.MySide1 = C1;
                 PF.MySide2 = C2;
                 PF.MySide3 = C3;

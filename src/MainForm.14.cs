@@ -143,13 +143,9 @@ public partial class MainForm : Form
 
     public TextBox textBox21;
 
-    public Template undotemp;
 
-    public Template undotemp1;
 
-    public Template undotemp2;
 
-    public Template undotemp3;
 
     public static bool Demo;
 
@@ -623,7 +619,7 @@ public partial class MainForm : Form
     /// Returns true when the caller may go on and replace the document, and false when it must
     /// stop. A clean document never asks.
     /// </summary>
-    public bool CloseDocument2()
+    public bool CloseDocument()
     {
         if (!dirty)
         {
@@ -788,7 +784,7 @@ public partial class MainForm : Form
                             {
                                 changeback();
                                 PickBox.picbox.removehandles();
-                                Controls.Remove(Child1.child.selectcontrol);
+                                Child1.child.Controls.Remove(Child1.child.selectcontrol);
                                 Child1.child.selectcontrol = null;
                                 Child1.child.controlflag = false;
                                 mainfrm.disable();
@@ -799,7 +795,7 @@ public partial class MainForm : Form
                         {
                             changeback();
                             PickBox.picbox.removehandles();
-                            Controls.Remove(Child1.child.selectcontrol);
+                            Child1.child.Controls.Remove(Child1.child.selectcontrol);
                             Child1.child.selectcontrol = null;
                             Child1.child.controlflag = false;
                             mainfrm.disable();
@@ -830,7 +826,7 @@ public partial class MainForm : Form
                                 // This side drops the handles first and calls changeback last,
                                 // where the first side calls changeback first.
                                 PickBox.picbox.removehandles();
-                                Controls.Remove(Child2.child2.selectcontrol);
+                                Child2.child2.Controls.Remove(Child2.child2.selectcontrol);
                                 Child2.child2.selectcontrol = null;
                                 Child2.child2.controlflag = false;
                                 mainfrm.disable();
@@ -841,7 +837,7 @@ public partial class MainForm : Form
                         else if (Child2.child2.selectcontrol.Name == "TextLabel" && Child2.child2.selectcontrol.text == "")
                         {
                             PickBox.picbox.removehandles();
-                            Controls.Remove(Child2.child2.selectcontrol);
+                            Child2.child2.Controls.Remove(Child2.child2.selectcontrol);
                             Child2.child2.selectcontrol = null;
                             Child2.child2.controlflag = false;
                             mainfrm.disable();
@@ -869,7 +865,7 @@ public partial class MainForm : Form
                             if (Child3.child3.selectcontrol.Wordtext == "")
                             {
                                 PickBox.picbox.removehandles();
-                                Controls.Remove(Child3.child3.selectcontrol);
+                                Child3.child3.Controls.Remove(Child3.child3.selectcontrol);
                                 Child3.child3.selectcontrol = null;
                                 Child3.child3.controlflag = false;
                                 mainfrm.disable();
@@ -880,7 +876,7 @@ public partial class MainForm : Form
                         else if (Child3.child3.selectcontrol.Name == "TextLabel" && Child3.child3.selectcontrol.text == "")
                         {
                             PickBox.picbox.removehandles();
-                            Controls.Remove(Child3.child3.selectcontrol);
+                            Child3.child3.Controls.Remove(Child3.child3.selectcontrol);
                             Child3.child3.selectcontrol = null;
                             Child3.child3.controlflag = false;
                             mainfrm.disable();
@@ -908,7 +904,7 @@ public partial class MainForm : Form
                             if (Child4.child4.selectcontrol.Wordtext == "")
                             {
                                 PickBox.picbox.removehandles();
-                                Controls.Remove(Child4.child4.selectcontrol);
+                                Child4.child4.Controls.Remove(Child4.child4.selectcontrol);
                                 Child4.child4.selectcontrol = null;
                                 Child4.child4.controlflag = false;
                                 mainfrm.disable();
@@ -919,7 +915,7 @@ public partial class MainForm : Form
                         else if (Child4.child4.selectcontrol.Name == "TextLabel" && Child4.child4.selectcontrol.text == "")
                         {
                             PickBox.picbox.removehandles();
-                            Controls.Remove(Child4.child4.selectcontrol);
+                            Child4.child4.Controls.Remove(Child4.child4.selectcontrol);
                             Child4.child4.selectcontrol = null;
                             Child4.child4.controlflag = false;
                             mainfrm.disable();

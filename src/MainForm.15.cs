@@ -39,7 +39,7 @@ namespace JalsaDex
 								{
 									changeback();
 									PickBox.picbox.removehandles();
-									Controls.Remove(Child1.child.selectcontrol);
+									Child1.child.Controls.Remove(Child1.child.selectcontrol);
 									Child1.child.selectcontrol = null;
 									Child1.child.controlflag = false;
 									mainfrm.disable();
@@ -50,7 +50,7 @@ namespace JalsaDex
 							{
 								changeback();
 								PickBox.picbox.removehandles();
-								Controls.Remove(Child1.child.selectcontrol);
+								Child1.child.Controls.Remove(Child1.child.selectcontrol);
 								Child1.child.selectcontrol = null;
 								Child1.child.controlflag = false;
 								mainfrm.disable();
@@ -79,7 +79,7 @@ namespace JalsaDex
 								{
 									changeback();
 									PickBox.picbox.removehandles();
-									Controls.Remove(Child2.child2.selectcontrol);
+									Child2.child2.Controls.Remove(Child2.child2.selectcontrol);
 									Child2.child2.selectcontrol = null;
 									Child2.child2.controlflag = false;
 									mainfrm.disable();
@@ -90,7 +90,7 @@ namespace JalsaDex
 							{
 								changeback();
 								PickBox.picbox.removehandles();
-								Controls.Remove(Child2.child2.selectcontrol);
+								Child2.child2.Controls.Remove(Child2.child2.selectcontrol);
 								Child2.child2.selectcontrol = null;
 								Child2.child2.controlflag = false;
 								mainfrm.disable();
@@ -116,7 +116,7 @@ namespace JalsaDex
 								{
 									changeback();
 									PickBox.picbox.removehandles();
-									Controls.Remove(Child3.child3.selectcontrol);
+									Child3.child3.Controls.Remove(Child3.child3.selectcontrol);
 									Child3.child3.selectcontrol = null;
 									Child3.child3.controlflag = false;
 									mainfrm.disable();
@@ -127,7 +127,7 @@ namespace JalsaDex
 							{
 								changeback();
 								PickBox.picbox.removehandles();
-								Controls.Remove(Child3.child3.selectcontrol);
+								Child3.child3.Controls.Remove(Child3.child3.selectcontrol);
 								Child3.child3.selectcontrol = null;
 								Child3.child3.controlflag = false;
 								mainfrm.disable();
@@ -152,7 +152,7 @@ namespace JalsaDex
 								{
 									changeback();
 									PickBox.picbox.removehandles();
-									Controls.Remove(Child4.child4.selectcontrol);
+									Child4.child4.Controls.Remove(Child4.child4.selectcontrol);
 									Child4.child4.selectcontrol = null;
 									Child4.child4.controlflag = false;
 									mainfrm.disable();
@@ -163,7 +163,7 @@ namespace JalsaDex
 							{
 								changeback();
 								PickBox.picbox.removehandles();
-								Controls.Remove(Child4.child4.selectcontrol);
+								Child4.child4.Controls.Remove(Child4.child4.selectcontrol);
 								Child4.child4.selectcontrol = null;
 								Child4.child4.controlflag = false;
 								mainfrm.disable();

@@ -234,20 +234,16 @@ namespace JalsaDex
             delete();
         }
 
-        /// <summary>
-        /// This handler calls bringfront, while brngfrnt_Click below calls sendback. The handler
-        /// names are swapped relative to the methods they call.
-        /// </summary>
         private void sndback_Click(object sender, EventArgs e)
         {
 
-            bringfront();
+            sendback();
         }
 
         private void brngfrnt_Click(object sender, EventArgs e)
         {
 
-            sendback();
+            bringfront();
         }
 
         private void checkedgridtoolStripButton11_Click(object sender, EventArgs e)

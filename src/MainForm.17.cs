@@ -418,7 +418,7 @@ namespace JalsaDex
 				MainForm.mainfrm.panel12.Controls.Add(MainForm.mainfrm.panel7);
 				this.resize();
 			}
-			if (selectcontrol.Name == "Arc" || selectcontrol.Name == "CustomPolygon" || selectcontrol.Name == "Diamond" || selectcontrol.Name == "PieShape" || selectcontrol.Name == "RoundedRec" || selectcontrol.Name == "UserControl_star" || selectcontrol.Name == "UserControl_traingle" || selectcontrol.Name == "UserControl1" || selectcontrol.Name == "UserControlrec" || selectcontrol.Name == "Wingdingsfont" || selectcontrol.Name == "wordart")
+			if (selectcontrol.Name == "Arc" || selectcontrol.Name == "CustomPolygon" || selectcontrol.Name == "Diamond" || selectcontrol.Name == "Pieshape" || selectcontrol.Name == "RoundedRec" || selectcontrol.Name == "UserControl_star" || selectcontrol.Name == "UserControl_traingle" || selectcontrol.Name == "UserControl1" || selectcontrol.Name == "UserControlrec" || selectcontrol.Name == "Wingdingsfont" || selectcontrol.Name == "wordart")
 			{
 				// The shape panel opens when the fill image exists, when no image path is set, or
 				// when the fill is not an image. Only a missing image file used as fill blocks it.
@@ -456,7 +456,7 @@ namespace JalsaDex
 					{
 						MainForm.mainfrm.label6.Text = "WordArt Property";
 					}
-					else if (selectcontrol.Name == "PieShape")
+					else if (selectcontrol.Name == "Pieshape")
 					{
 						MainForm.mainfrm.label6.Text = "Pie Property";
 					}

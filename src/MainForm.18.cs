@@ -1,5 +1,4 @@
 using BarcodeLib;
-using Bizdraw.BizcardDrawObject;
 using System;
 using System.CodeDom.Compiler;
 using System.CodeDom;
@@ -94,7 +93,7 @@ namespace JalsaDex
 
         private void button35_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dg = new OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog dg = new System.Windows.Forms.OpenFileDialog();
 
             dg.Filter = "Image Files(*.png;*.jpg;*.jpeg;*.gif;*.bmp;*.ico;" +
                 ".*tiff;.*.tif)|*.png;*.jpg;*.jpeg;*.gif;*.bmp;" +

@@ -11,9 +11,6 @@ using System.Resources;
 using System.Windows.Forms;
 using JalsaDex.Controls;
 using Excel = Microsoft.Office.Interop.Excel;
-using JalsaDex.User_Control;
-using JalsaDex.SHAP;
-using BizDraw;
 using BarcodeLib;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
@@ -388,12 +385,12 @@ namespace JalsaDex
                             XGraphics xg1 = XGraphics.FromPdfPage(myDocument.Pages[0]);
 
                             Bitmap j = fullshape(bm1);
-                            XImage abc = XImage.FromGdiPlusImage(j);
+                            XImage abc = ToXImage(j);
                             path = saveFileDialog1.FileName;
 
                             // Each image is placed with a fixed 10-point offset from the top-left
                             // of the PDF page.
-                            xg1.DrawImage(abc, new Point(10, 10));
+                            xg1.DrawImage(abc, new XPoint(10, 10));
                             abc.Dispose();
                             bm.Dispose();
                             shotForShape.Dispose();
@@ -441,13 +438,13 @@ namespace JalsaDex
 
                             Bitmap j = fullshape(fm);
                             Bitmap j1 = fullshape(lm);
-                            XImage abc = XImage.FromGdiPlusImage(j);
-                            XImage abc1 = XImage.FromGdiPlusImage(j1);
+                            XImage abc = ToXImage(j);
+                            XImage abc1 = ToXImage(j1);
                             path = saveFileDialog1.FileName;
 
 
-                            xg1.DrawImage(abc, new Point(10, 10));
-                            xg2.DrawImage(abc1, new Point(10, 10));
+                            xg1.DrawImage(abc, new XPoint(10, 10));
+                            xg2.DrawImage(abc1, new XPoint(10, 10));
                             abc.Dispose();
                             bm.Dispose();
                             bm1.Dispose();
@@ -521,10 +518,10 @@ namespace JalsaDex
                             Bitmap j1 = fullshape(lm);
                             Bitmap j2 = fullshape(im);
                             Bitmap j3 = fullshape(rm);
-                            XImage abc = XImage.FromGdiPlusImage(j);
-                            XImage abc1 = XImage.FromGdiPlusImage(j1);
-                            XImage abc2 = XImage.FromGdiPlusImage(j2);
-                            XImage abc3 = XImage.FromGdiPlusImage(j3);
+                            XImage abc = ToXImage(j);
+                            XImage abc1 = ToXImage(j1);
+                            XImage abc2 = ToXImage(j2);
+                            XImage abc3 = ToXImage(j3);
                             path = saveFileDialog1.FileName;
 
                             // The raw captures are no longer needed once the shaped images exist.
@@ -532,10 +529,10 @@ namespace JalsaDex
                             bm.Dispose();
                             bm1.Dispose();
                             bm2.Dispose();
-                            xg1.DrawImage(abc, new Point(10, 10));
-                            xg2.DrawImage(abc1, new Point(10, 10));
-                            xg3.DrawImage(abc2, new Point(10, 10));
-                            xg4.DrawImage(abc3, new Point(10, 10));
+                            xg1.DrawImage(abc, new XPoint(10, 10));
+                            xg2.DrawImage(abc1, new XPoint(10, 10));
+                            xg3.DrawImage(abc2, new XPoint(10, 10));
+                            xg4.DrawImage(abc3, new XPoint(10, 10));
                             xg1.Dispose();
                             xg2.Dispose();
                             xg3.Dispose();
@@ -597,6 +594,14 @@ namespace JalsaDex
                 // The panels and fonts may be left partly changed.
                 MessageBox.Show(this, Ex.Message + ".", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+        }
+        // PDFsharp 6 reads images from a stream; the stream stays open until the document is saved.
+        private static XImage ToXImage(Image i)
+        {
+            MemoryStream ms = new MemoryStream();
+            i.Save(ms, ImageFormat.Png);
+            ms.Position = 0;
+            return XImage.FromStream(ms);
         }
         public void disable()
         {

@@ -13,7 +13,6 @@ using System.Security.Cryptography;
 using Drawing = System.Drawing;
 using JalsaDex.Controls;
 using Color = System.Drawing.Color;
-using BizDraw;
 using Excel = Microsoft.Office.Interop.Excel;
 
 

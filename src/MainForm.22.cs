@@ -1,4 +1,3 @@
-using BizDraw;
 using JalsaDex.Controls;
 using System;
 using System.Drawing;

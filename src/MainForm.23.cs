@@ -6,7 +6,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using BarcodeLib;
-using BizDraw;
+using JalsaDex.Controls;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace JalsaDex

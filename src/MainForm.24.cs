@@ -57,7 +57,7 @@ namespace JalsaDex
         ((Control) ucimg).Location = new Point(con.Location.X, con.Location.Y);
         // Wires the copy to the shared PickBox instance before it joins panel28, in the same way
         // every branch does.
-        PickBox.picbox.WireControl((Control) ucimg);
+        PickBox.picbox.WireControl(ucimg);
         // Adding to panel28 sets the copy's Parent. The Parent.Invalidate call below depends on
         // this. If it ran before Add, Parent would still be null.
         this.panel28.Controls.Add((Control) ucimg);
@@ -84,7 +84,7 @@ namespace JalsaDex
         ucimg.barchk = con.barchk;
         ucimg.Control = false;
         ((Control) ucimg).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) ucimg);
+        PickBox.picbox.WireControl(ucimg);
         this.panel28.Controls.Add((Control) ucimg);
         ((Control) ucimg).Parent.Invalidate();
       }
@@ -116,7 +116,7 @@ namespace JalsaDex
         ucimg._controlname = con._controlname;
         ucimg.Control = false;
         ((Control) ucimg).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) ucimg);
+        PickBox.picbox.WireControl(ucimg);
         this.panel28.Controls.Add((Control) ucimg);
         ((Control) ucimg).Parent.Invalidate();
         ((Control) ucimg).BringToFront();
@@ -167,7 +167,7 @@ namespace JalsaDex
         string wingfontname = textLabel._wingfontname;
         textLabel.Control = false;
         ((Control) textLabel).Location = new Point(con.Location.X, con.Location.Y);
-        PickBox.picbox.WireControl((Control) textLabel);
+        PickBox.picbox.WireControl(textLabel);
         this.panel28.Controls.Add((Control) textLabel);
         ((Control) textLabel).Parent.Invalidate();
         ((Control) textLabel).BringToFront();
@@ -216,7 +216,7 @@ namespace JalsaDex
         // line.
         int num = Math.Min(((Control) wingdingsfont).Width, ((Control) wingdingsfont).Height);
         ((Control) wingdingsfont).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) wingdingsfont);
+        PickBox.picbox.WireControl(wingdingsfont);
         this.panel28.Controls.Add((Control) wingdingsfont);
         ((Control) wingdingsfont).Parent.Invalidate();
         ((Control) wingdingsfont).BringToFront();
@@ -260,7 +260,7 @@ namespace JalsaDex
         userControlrec._wingfonttext = con.Wingfonttext;
         int num = Math.Min(((Control) userControlrec).Width, ((Control) userControlrec).Height);
         ((Control) userControlrec).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) userControlrec);
+        PickBox.picbox.WireControl(userControlrec);
         this.panel28.Controls.Add((Control) userControlrec);
         ((Control) userControlrec).Parent.Invalidate();
         ((Control) userControlrec).BringToFront();
@@ -301,7 +301,7 @@ namespace JalsaDex
         userControl1._wingfonttext = con.Wingfonttext;
         int num = Math.Min(((Control) userControl1).Width, ((Control) userControl1).Height);
         ((Control) userControl1).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) userControl1);
+        PickBox.picbox.WireControl(userControl1);
         this.panel28.Controls.Add((Control) userControl1);
         ((Control) userControl1).Parent.Invalidate();
         ((Control) userControl1).BringToFront();
@@ -343,7 +343,7 @@ namespace JalsaDex
         ucTri._wingfonttext = con.Wingfonttext;
         int num = Math.Min(((Control) ucTri).Width, ((Control) ucTri).Height);
         ((Control) ucTri).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) ucTri);
+        PickBox.picbox.WireControl(ucTri);
         this.panel28.Controls.Add((Control) ucTri);
         ((Control) ucTri).Parent.Invalidate();
         ((Control) ucTri).BringToFront();
@@ -384,7 +384,7 @@ namespace JalsaDex
         userControlStar._wingfonttext = con.Wingfonttext;
         int num = Math.Min(((Control) userControlStar).Width, ((Control) userControlStar).Height);
         ((Control) userControlStar).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) userControlStar);
+        PickBox.picbox.WireControl(userControlStar);
         this.panel28.Controls.Add((Control) userControlStar);
         ((Control) userControlStar).Parent.Invalidate();
         ((Control) userControlStar).BringToFront();
@@ -429,7 +429,7 @@ namespace JalsaDex
         wordart._wingfonttext = con.Wingfonttext;
         int num = Math.Min(((Control) wordart).Width, ((Control) wordart).Height);
         ((Control) wordart).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) wordart);
+        PickBox.picbox.WireControl(wordart);
         this.panel28.Controls.Add((Control) wordart);
         ((Control) wordart).Parent.Invalidate();
         ((Control) wordart).BringToFront();
@@ -470,7 +470,7 @@ namespace JalsaDex
         pieshape._wingfonttext = con.Wingfonttext;
         int num = Math.Min(((Control) pieshape).Width, ((Control) pieshape).Height);
         ((Control) pieshape).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) pieshape);
+        PickBox.picbox.WireControl(pieshape);
         this.panel28.Controls.Add((Control) pieshape);
         ((Control) pieshape).Parent.Invalidate();
         ((Control) pieshape).BringToFront();
@@ -511,7 +511,7 @@ namespace JalsaDex
         customPolygon1._wingfonttext = con.Wingfonttext;
         int num = Math.Min(((Control) customPolygon1).Width, ((Control) customPolygon1).Height);
         ((Control) customPolygon1).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) customPolygon1);
+        PickBox.picbox.WireControl(customPolygon1);
         this.panel28.Controls.Add((Control) customPolygon1);
         ((Control) customPolygon1).Parent.Invalidate();
         ((Control) customPolygon1).BringToFront();
@@ -552,7 +552,7 @@ namespace JalsaDex
         roundedRec._wingfonttext = con.Wingfonttext;
         int num = Math.Min(((Control) roundedRec).Width, ((Control) roundedRec).Height);
         ((Control) roundedRec).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) roundedRec);
+        PickBox.picbox.WireControl(roundedRec);
         this.panel28.Controls.Add((Control) roundedRec);
         ((Control) roundedRec).Parent.Invalidate();
         ((Control) roundedRec).BringToFront();
@@ -593,7 +593,7 @@ namespace JalsaDex
         diamond1._wingfonttext = con.Wingfonttext;
         int num = Math.Min(((Control) diamond1).Width, ((Control) diamond1).Height);
         ((Control) diamond1).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) diamond1);
+        PickBox.picbox.WireControl(diamond1);
         this.panel28.Controls.Add((Control) diamond1);
         ((Control) diamond1).Parent.Invalidate();
         ((Control) diamond1).BringToFront();
@@ -645,7 +645,7 @@ namespace JalsaDex
         line1._wingfonttext = con.Wingfonttext;
         int num = Math.Min(((Control) line1).Width, ((Control) line1).Height);
         ((Control) line1).Size = new Size(con.Width, con.Height);
-        PickBox.picbox.WireControl((Control) line1);
+        PickBox.picbox.WireControl(line1);
         this.panel28.Controls.Add((Control) line1);
         ((Control) line1).Parent.Invalidate();
         ((Control) line1).BringToFront();
@@ -690,7 +690,7 @@ namespace JalsaDex
       // Reads the default size of the new sign before it is resized to match con.
       int num3 = Math.Min(((Control) sign).Width, ((Control) sign).Height);
       ((Control) sign).Size = new Size(con.Width, con.Height);
-      PickBox.picbox.WireControl((Control) sign);
+      PickBox.picbox.WireControl(sign);
       // After this Add, Parent is panel28, so the Invalidate call that follows has a parent to
       // repaint.
       this.panel28.Controls.Add((Control) sign);

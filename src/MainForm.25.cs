@@ -1,5 +1,4 @@
 using BarcodeLib;
-using BizDraw;
 using JalsaDex.Controls;
 using Microsoft.Win32;
 using PdfSharp.Drawing;

@@ -1,12 +1,6 @@
 using BarcodeLib;
-using JalsaDex.Barcode_Generation;
-using JalsaDex.BarcodeWIndowsForm;
 using JalsaDex.Controls;
-using JalsaDex.Design_Tool.UserControls;
-using JalsaDex.Elements;
 using JalsaDex.Properties;
-using JalsaDex.Show_Cards;
-using JalsaDex.User_THeme_Creation;
 using Microsoft.Office.Interop.Excel;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -14,7 +8,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using WindowsFormsControlLibrary1;
 
 namespace JalsaDex;
 

@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing.Imaging;
 using Microsoft.Win32;
-using BizDraw;
 using BarcodeLib;
 namespace JalsaDex
 {

@@ -2,26 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using CURvesACTIVEX;
 using System.Runtime.Serialization.Formatters.Binary;
-using JalsaDex.Barcode;
-using System.Deployment.Application;
 using JalsaDex.Controls;
-using DotArt.Interfaces;
-using DotArt.ImageGallery;
-using DotArt;
 using System.Drawing.Imaging;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.Data.OleDb;
 using Microsoft.Office.Interop.Excel;
 using JalsaDex;
 using Excel = Microsoft.Office.Interop.Excel;
-using JalsaDex.ClassesForm;
-using JalsaDex.ClassesSingleTone;
-using JalsaDex.ClassesSingleTon;
-using BizDraw;
 
 namespace JalsaDex
 {

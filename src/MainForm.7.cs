@@ -1,10 +1,7 @@
 using BarcodeLib;
-using BizDraw;
-using Eltetix_Wedding_Card_Designer_software;
 using JalsaDex.Controls;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
-using PdfSharp.Pdf.Printing;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;

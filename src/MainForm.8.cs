@@ -256,10 +256,10 @@ namespace JalsaDex
             this.enableallcontrols();            
             // The copy buffer is cleared on the next lines, so every paste entry is disabled to
             // keep it from pasting a control from the previous design.
-            this.Child1.child.Paste.Enabled = false;
+            Child1.child.Paste.Enabled = false;
             mainfrm.pastecon.Enabled = false;
             mainfrm.PasteControl.Enabled = false;
-            this.Child1.child.pastetoolStripMenuItem1.Enabled = false;
+            Child1.child.pastetoolStripMenuItem1.Enabled = false;
             this.copypastecontrol = null;
             MyActiveSide = Export_Side.Front;
             // Front is highlighted to match MyActiveSide set just above. The other three sides are

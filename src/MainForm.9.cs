@@ -12,14 +12,12 @@ using JalsaDex.Controls;
 using System.Diagnostics.CodeAnalysis;
 using System.IO.Compression;
 using BarcodeLib;
-using BizDraw;
 using SystemColors = System.Drawing.SystemColors;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel.Design.Serialization;
-using JalsaDex.Common;
 
 namespace JalsaDex
 {

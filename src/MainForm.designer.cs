@@ -96,10 +96,10 @@ namespace JalsaDex
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             System.Drawing.Pen pen2 = new System.Drawing.Pen(Child1.child.gridcolor);
 
-            if (this.mainfrm.gridview)
+            if (mainfrm.gridview)
             {
                 Child1.child.grid = true;
-                if (this.mainfrm.gridtype == "Checked Grid")
+                if (mainfrm.gridtype == "Checked Grid")
                 {
                     for (int num = Child1.child.gridsize; num < this.panel26.Width; num += Child1.child.gridsize)
                     {
@@ -113,7 +113,7 @@ namespace JalsaDex
             }
             pen2.Dispose();
 
-            if (!this.mainfrm.gridview)
+            if (!mainfrm.gridview)
             {
                 Child1.child.grid = false;
             }
@@ -206,7 +206,7 @@ namespace JalsaDex
                 {
                     this.mainlist.Add(userControl);
                 }
-                this.mainlist.Sort(this.sortMyInputs);
+                this.mainlist.Sort(sortMyInputs);
                 foreach (JalsaDex.Controls.UserControl2 userControl in this.mainlist)
                 {
                     System.Drawing.StringFormat stringFormat2 = new System.Drawing.StringFormat();

@@ -507,7 +507,6 @@ namespace JalsaDex
             return effectImage;
         }
 
-        public static Templates temp;
 
         /// <summary>
         /// Builds one 80x80 thumbnail per template. Each template is loaded onto the shared Child1

@@ -37,7 +37,7 @@ namespace JalsaDex
                 // The factory receives the stored name along with the font text, font type and
                 // word text. The returned control's Name is the factory's own type name, not the
                 // stored name, until ctrlinput.Name is copied onto it further down.
-                ctlnew = JalsaDex.Controls.ControlFactory.CreateControltemp(ctrlinput.Name, ctrlinput.fonttext, ctrlinput.fonttype, ctrlinput.WordText);
+                ctlnew = ControlFactory.CreateControltemp(ctrlinput.Name, ctrlinput.fonttext, ctrlinput.fonttype, ctrlinput.WordText);
                 // The picture branch runs only when the factory returns the very object held in
                 // UserControl_picbox.picbox. It compares references, not names.
                 if (ctlnew == UserControl_picbox.picbox)
@@ -378,7 +378,7 @@ namespace JalsaDex
             foreach (Classinputstore ctrlinput in tempdataC21)
             {
 
-                ctlnew = JalsaDex.Controls.ControlFactory.CreateControltemp(ctrlinput.Name, ctrlinput.fonttext, ctrlinput.fonttype, ctrlinput.WordText);
+                ctlnew = ControlFactory.CreateControltemp(ctrlinput.Name, ctrlinput.fonttext, ctrlinput.fonttype, ctrlinput.WordText);
                 // The same picture relinking as page 1. filePaths can still hold the list from any
                 // earlier page's element.
                 if (ctlnew == UserControl_picbox.picbox)
@@ -659,7 +659,7 @@ namespace JalsaDex
             foreach (Classinputstore ctrlinput in tempdataC31)
             {
 
-                ctlnew = JalsaDex.Controls.ControlFactory.CreateControltemp(ctrlinput.Name, ctrlinput.fonttext, ctrlinput.fonttype, ctrlinput.WordText);
+                ctlnew = ControlFactory.CreateControltemp(ctrlinput.Name, ctrlinput.fonttext, ctrlinput.fonttype, ctrlinput.WordText);
                 // filePaths may still hold a list from an earlier element on any page.
                 if (ctlnew == UserControl_picbox.picbox)
                 {
@@ -934,7 +934,7 @@ namespace JalsaDex
             // near the end of the block, but still before the lock check reads it.
             foreach (Classinputstore ctrlinput in tempdataC41)
             {
-                ctlnew = JalsaDex.Controls.ControlFactory.CreateControltemp(ctrlinput.Name, ctrlinput.fonttext, ctrlinput.fonttype, ctrlinput.WordText);
+                ctlnew = ControlFactory.CreateControltemp(ctrlinput.Name, ctrlinput.fonttext, ctrlinput.fonttype, ctrlinput.WordText);
                 // filePaths may still hold a list from an earlier element on any page.
                 if (ctlnew == UserControl_picbox.picbox)
                 {

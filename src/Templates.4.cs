@@ -5,13 +5,11 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using JalsaDex.Controls;
-using BizDraw;
 
 namespace JalsaDex
 {
     public partial class Templates : Form
     {
-        public static Templates temp;
 
         private void button2_Click(object sender, EventArgs e)
         {

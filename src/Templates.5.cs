@@ -11,7 +11,6 @@ namespace JalsaDex
 {
 	public partial class Templates : Form
 	{
-		public static Templates temp;
 
 		public void samesex(int no)
 		{
@@ -170,7 +169,7 @@ namespace JalsaDex
 						userControl_picbox.Gamma = 100;
 						userControl_picbox.Bordercolor1 = Color.Black;
 						userControl_picbox.Borderstyle1 = DashStyle.Solid;
-						userControl_picbox.Borderwidth1 = 1f;
+						userControl_picbox.Borderwidth1 = 1;
 						userControl_picbox.Picturebordercheck = false;
 						userControl_picbox.Size = new Size(control.Width, control.Height);
 						PickBox.picbox.WireControl(userControl_picbox);

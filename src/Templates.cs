@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
-using BizDraw.BusinessLogic;
 using JalsaDex.Controls;
 
 namespace JalsaDex

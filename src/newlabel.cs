@@ -22,10 +22,9 @@ namespace JalsaDex
 
         private void newlabel_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is always cancelled and the form only hidden. This keeps nwlblfrm usable for
-            // the next ShowDialog; letting the close go through would leave the shared instance
-            // disposed.
-            e.Cancel = true;
+            // A modeless close is cancelled and the form only hidden, so the shared nwlblfrm is
+            // not disposed; a modal close only hides it anyway and ends ShowDialog.
+            e.Cancel = !Modal;
             // The four page buttons are disabled only when weddingflag is false; controls are
             // re-enabled in either case.
             if (birthdayinvite.brdyinvite.weddingflag == false)
@@ -36,7 +35,8 @@ namespace JalsaDex
                 MainForm.mainfrm.toolStripButton_Back.Enabled = false;
             }
             MainForm.mainfrm.enableControls();
-            Hide();
+            if (!Modal)
+                Hide();
         }
 
         /// <summary>
@@ -437,6 +437,7 @@ namespace JalsaDex
         private void button_template_Click(object sender, EventArgs e)
         {
             radioButton_template.Checked = true;
+            radioButton_wzd.Checked = radioButton_blnk_fmt.Checked = false; // Mono does not always uncheck hidden siblings
             button3_Click(sender, e);
         }
 
@@ -445,12 +446,14 @@ namespace JalsaDex
         private void button_wizard_Click(object sender, EventArgs e)
         {
             radioButton_wzd.Checked = true;
+            radioButton_template.Checked = radioButton_blnk_fmt.Checked = false; // Mono does not always uncheck hidden siblings
             button3_Click(sender, e);
         }
 
         private void button_blank_frmt_Click(object sender, EventArgs e)
         {
             radioButton_blnk_fmt.Checked = true;
+            radioButton_template.Checked = radioButton_wzd.Checked = false; // Mono does not always uncheck hidden siblings
             button3_Click(sender, e);
         }
 

@@ -30,6 +30,8 @@ namespace JalsaDex
         public static RegistryKey baseRegistryKey = Registry.LocalMachine;
         public static string subKey = "SOFTWARE\\Drpuweddingcard";
         public string key = "";
+        /// <summary>The keys that button1_Click accepts; Program reads them at start-up.</summary>
+        public static readonly string[] AcceptedKeys = { "XXXXX-XXXXX-XXXXX-XXXXX-XXXX1", "XXXXX-XXXXX-XXXXX-XXXXX-XXXX2", "XXXXX-XXXXX-XXXXX-XXXXX-XXXX3", "XXXXX-XXXXX-XXXXX-XXXXX-XXXX4", "XXXXX-XXXXX-XXXXX-XXXXX-XXXX5", "XXXXX-XXXXX-XXXXX-XXXXX-XXXX6", "XXXXX-XXXXX-XXXXX-XXXXX-XXXX7", "XXXXX-XXXXX-XXXXX-XXXXX-XXXX8" };
         #endregion
         #region Public Variables
 

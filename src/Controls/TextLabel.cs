@@ -60,9 +60,9 @@ namespace JalsaDex.Controls
 		public void setsize(float wd, float ht, int conht)
 		{
 			base.Size = new Size((int)wd, (int)ht);
-			for (int num = Math.Abs(base.Right - JalsaDex.Controls.Child1.child.Right); num > 1; num -= base.Width)
+			for (int num = Math.Abs(base.Right - Child1.child.Right); num > 1; num -= base.Width)
 			{
-				base.Size = new Size(JalsaDex.Controls.Child1.child.Width - base.Left, conht + (int)ht);
+				base.Size = new Size(Child1.child.Width - base.Left, conht + (int)ht);
 			}
 		}
 

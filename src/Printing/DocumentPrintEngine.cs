@@ -9,7 +9,6 @@ using System.Data;
 
 using System.Data.OleDb;
 using JalsaDex.Controls;
-using JalsaDex.Functions;
 using System.Runtime.InteropServices;
 
 
@@ -193,7 +192,7 @@ namespace JalsaDex.Printing
                     // Which pages are scanned depends on the enabled state of the four toolbar
                     // buttons. One button scans page 1, two buttons scan pages 1 and 2, and all
                     // four scan every page. Any other combination scans nothing.
-                    if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == false && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+                    if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
                     {
                         foreach (UserControl2 use in Child1.child.Controls)
                         {
@@ -220,7 +219,7 @@ namespace JalsaDex.Printing
                     #endregion
 
                     #region connection for  excel
-                    if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+                    if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
                     {
                         foreach (UserControl2 use in Child1.child.Controls)
                         {
@@ -235,7 +234,7 @@ namespace JalsaDex.Printing
                             }
                         }
 
-                        foreach (UserControl2 use1 in Child2.child2.Controls)
+                        foreach (UserControl2 use1 in Child4.child4.Controls)
                         {
                             if (use1.Name == "barcode" && use1.barsource == "DataSet" || use1.Name == "TextLabel" && use1.barsource == "DataSet")
                             {
@@ -252,7 +251,7 @@ namespace JalsaDex.Printing
                     #endregion
 
                     #region connection for excel
-                    if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == true && MainForm.mainfrm.toolStripButton67.Enabled == true)
+                    if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
                     {
                         foreach (UserControl2 use in Child1.child.Controls)
                         {
@@ -323,7 +322,7 @@ namespace JalsaDex.Printing
                         
                         // If no button combination below matches, _columns and _rows keep the
                         // values from the last call.
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == false && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
                         {
                             // Columns are counted as floor((width + sep) / (sep + card width)),
                             // because n cards need only n - 1 gaps. For example, a printable width
@@ -335,7 +334,7 @@ namespace JalsaDex.Printing
                                 (double)(Format.PrintableArea.Height + Format.ColumnsSepWidth) / (Format.ColumnsSepWidth + Document.ht)));
                         }
 
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
                         {
                             _columns = Convert.ToInt32(Math.Floor(
                                (double)(Format.PrintableArea.Width + Format.ColumnsSepWidth) / (Format.ColumnsSepWidth + Document.wd)));
@@ -346,7 +345,7 @@ namespace JalsaDex.Printing
                         }
 
 
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == true && MainForm.mainfrm.toolStripButton67.Enabled == true)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
                         {
                             // With all four buttons enabled, each card is a 2 x 2 block, so both
                             // the width and the height are doubled.

@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using JalsaDex.Controls;
-using TestApp;
 using BarcodeLib;
 
 namespace JalsaDex.Printing
@@ -56,14 +55,14 @@ namespace JalsaDex.Printing
 
                     SizeF labelsize = e.Graphics.MeasureString(text, arialFont1);
 
-                    int width = (int)Math.Abs((Child1.child.Width - labelsize.Width) / 2);
-                    int height = (int)Math.Abs((Child1.child.Height - labelsize.Height) / 2);
-                    Rectangle stringlocation = new Rectangle(width, height / 2, Child1.child.Width, Child1.child.Height);
+                    int width = (int)Math.Abs((MySide1.Width - labelsize.Width) / 2);
+                    int height = (int)Math.Abs((MySide1.Height - labelsize.Height) / 2);
+                    Rectangle stringlocation = new Rectangle(width, height / 2, MySide1.Width, MySide1.Height);
 
 
                     Size s = new Size();
-                    s.Height = Convert.ToInt32(Child1.child.Height);
-                    s.Width = Convert.ToInt32(Child1.child.Width);
+                    s.Height = Convert.ToInt32(MySide1.Height);
+                    s.Width = Convert.ToInt32(MySide1.Width);
 
                     int index = 0;
 
@@ -91,20 +90,20 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == false && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
                         {
                             xTranslation = Convert.ToInt32(((lblCell.Column * (PrintEngine.Document.wd + PrintEngine.Format.ColumnsSepWidth)) * conv) + PrintEngine.Format.PageSettings.Margins.Left);
                             yTranslation = Convert.ToInt32((lblCell.Row * (PrintEngine.Document.ht + PrintEngine.Format.RowsSepHeight)) * conv + PrintEngine.Format.PageSettings.Margins.Top);
 
                         }
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
                         {
                             lblCell.Row = lblCell.Row * 2;
                             xTranslation = Convert.ToInt32(((lblCell.Column * (PrintEngine.Document.wd + PrintEngine.Format.ColumnsSepWidth)) * conv) + PrintEngine.Format.PageSettings.Margins.Left);
                             yTranslation = Convert.ToInt32(((lblCell.Row) * (PrintEngine.Document.ht)) * conv + PrintEngine.Format.PageSettings.Margins.Top + lblCell.Row * (PrintEngine.Format.RowsSepHeight));
 
                         }
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == true && MainForm.mainfrm.toolStripButton67.Enabled == true)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
                         {
                             lblCell.Row = lblCell.Row * 2;
                             lblCell.Column = lblCell.Column * 2;
@@ -119,13 +118,13 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == false && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
                         {
 
-                            Bitmap image1 = new Bitmap(Child1.child.Width, Child1.child.Height);
+                            Bitmap image1 = new Bitmap(MySide1.Width, MySide1.Height);
 
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child1.child.Controls)
+                            foreach (UserControl2 ctrl in MySide1.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
@@ -133,7 +132,7 @@ namespace JalsaDex.Printing
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
 
-                                foreach (UserControl2 ctrl in Child1.child.Controls)
+                                foreach (UserControl2 ctrl in MySide1.Controls)
                                 {
 
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
@@ -320,7 +319,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                                                 break;
                                                             }
@@ -390,7 +389,7 @@ namespace JalsaDex.Printing
                                                         }
                                                     }
 
-                                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                                     break;//break while loop
                                                 }
@@ -398,13 +397,13 @@ namespace JalsaDex.Printing
                                             }
                                             else
                                             {
-                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                             }
 
                                         }
                                         else
                                         {
-                                            Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                            MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                         }
 
                                     }
@@ -412,13 +411,13 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount.Count == 0)
                                 {
-                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                 }
                                 name++;
                             }
                             else
                             {
-                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                             }
 
 
@@ -435,7 +434,7 @@ namespace JalsaDex.Printing
 
                             }
 
-                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, Child1.child.Width, Child1.child.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
+                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, MySide1.Width, MySide1.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
                             singlelabel.DrawString(text, arialFont1, linGrBrush, stringlocation);
                             Bitmap onelabel = shapechnge(image1);
                             e.Graphics.DrawImage(onelabel, xTranslation, yTranslation, onelabel.Width, onelabel.Height);//to print only one label
@@ -451,12 +450,12 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
                         {
-                            Bitmap image1 = new Bitmap(Child1.child.Width, Child1.child.Height);
-                            Bitmap image2 = new Bitmap(Child2.child2.Width, Child2.child2.Height);
+                            Bitmap image1 = new Bitmap(MySide1.Width, MySide1.Height);
+                            Bitmap image2 = new Bitmap(MySide4.Width, MySide4.Height);
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child1.child.Controls)
+                            foreach (UserControl2 ctrl in MySide1.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
@@ -465,7 +464,7 @@ namespace JalsaDex.Printing
 
                             if ((identifycontrol.Contains("TextLabel") || identifycontrol.Contains("barcode")))
                             {
-                                foreach (UserControl2 ctrl in Child1.child.Controls)
+                                foreach (UserControl2 ctrl in MySide1.Controls)
                                 {
 
 
@@ -656,7 +655,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                                                 break;
                                                             }
@@ -725,19 +724,19 @@ namespace JalsaDex.Printing
                                                         }
                                                     }
 
-                                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                                     break;//break while loop
                                                 }
                                             }
                                             else
                                             {
-                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                             }
                                         }
                                         else
                                         {
-                                            Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                            MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                         }
 
 
@@ -747,26 +746,26 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount.Count == 0)
                                 {
-                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                 }
                                 name++;
                             }
 
                             else
                             {
-                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                             }
 
 
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child2.child2.Controls)
+                            foreach (UserControl2 ctrl in MySide4.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
 
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
-                                foreach (UserControl2 ctrl in Child2.child2.Controls)
+                                foreach (UserControl2 ctrl in MySide4.Controls)
                                 {
 
 
@@ -954,7 +953,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                                                MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
 
                                                                 break;
                                                             }
@@ -1022,18 +1021,18 @@ namespace JalsaDex.Printing
 
                                                     }
 
-                                                    Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                                    MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                                     break;//break while loop
                                                 }
                                             }
                                             else
                                             {
-                                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height)); ;
+                                                MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height)); ;
                                             }
                                         }
                                         else
                                         {
-                                            Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                            MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                         }
 
 
@@ -1043,16 +1042,16 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount.Count == 0)
                                 {
-                                    Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                    MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                 }
                                 name1++;
                             }
                             else
                             {
-                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                             }
 
-                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, Child1.child.Width, Child1.child.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
+                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, MySide1.Width, MySide1.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
 
 
                             Graphics singlelabel1 = Graphics.FromImage(image1);
@@ -1095,16 +1094,16 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == true && MainForm.mainfrm.toolStripButton67.Enabled == true)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
                         {
 
-                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, Child1.child.Width, Child1.child.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
-                            Bitmap image1 = new Bitmap(Child1.child.Width, Child1.child.Height);
-                            Bitmap image2 = new Bitmap(Child1.child.Width, Child1.child.Height);
-                            Bitmap image3 = new Bitmap(Child1.child.Width, Child1.child.Height);
-                            Bitmap image4 = new Bitmap(Child1.child.Width, Child1.child.Height);
+                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, MySide1.Width, MySide1.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
+                            Bitmap image1 = new Bitmap(MySide1.Width, MySide1.Height);
+                            Bitmap image2 = new Bitmap(MySide1.Width, MySide1.Height);
+                            Bitmap image3 = new Bitmap(MySide1.Width, MySide1.Height);
+                            Bitmap image4 = new Bitmap(MySide1.Width, MySide1.Height);
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child1.child.Controls)
+                            foreach (UserControl2 ctrl in MySide1.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
@@ -1113,7 +1112,7 @@ namespace JalsaDex.Printing
 
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
-                                foreach (UserControl2 ctrl in Child1.child.Controls)
+                                foreach (UserControl2 ctrl in MySide1.Controls)
                                 {
 
 
@@ -1301,7 +1300,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                                                 break;
                                                             }
@@ -1366,20 +1365,20 @@ namespace JalsaDex.Printing
 
                                                     }
 
-                                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                                     break;//break while loop
                                                 }
 
                                             }
                                             else
                                             {
-                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                             }
                                         }
                                         else
                                         {
-                                            Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                            MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                         }
 
 
@@ -1389,25 +1388,25 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount.Count == 0)
                                 {
-                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                 }
                                 name++;
                             }
 
                             else
                             {
-                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                             }
 
 
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child2.child2.Controls)
+                            foreach (UserControl2 ctrl in MySide2.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
-                                foreach (UserControl2 ctrl in Child2.child2.Controls)
+                                foreach (UserControl2 ctrl in MySide2.Controls)
                                 {
 
 
@@ -1595,7 +1594,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                                                MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
 
                                                                 break;
                                                             }
@@ -1665,18 +1664,18 @@ namespace JalsaDex.Printing
 
                                                     }
 
-                                                    Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                                    MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                                     break;//break while loop
                                                 }
                                             }
                                             else
                                             {
-                                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height)); ;
+                                                MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height)); ;
                                             }
                                         }
                                         else
                                         {
-                                            Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                            MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                         }
 
 
@@ -1686,24 +1685,24 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount1.Count == 0)
                                 {
-                                    Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                    MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                 }
                                 name1++;
                             }
                             else
                             {
-                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                             }
 
 
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child3.child3.Controls)
+                            foreach (UserControl2 ctrl in MySide3.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
-                                foreach (UserControl2 ctrl in Child3.child3.Controls)
+                                foreach (UserControl2 ctrl in MySide3.Controls)
                                 {
 
 
@@ -1891,7 +1890,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                                                MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
 
                                                                 break;
                                                             }
@@ -1959,18 +1958,18 @@ namespace JalsaDex.Printing
 
                                                     }
 
-                                                    Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                                    MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
                                                     break;//break while loop
                                                 }
                                             }
                                             else
                                             {
-                                                Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                                MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
                                             }
                                         }
                                         else
                                         {
-                                            Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                            MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
                                         }
 
 
@@ -1980,25 +1979,25 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount2.Count == 0)
                                 {
-                                    Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                    MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
                                 }
                                 name2++;
                             }
 
                             else
                             {
-                                Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
                             }
 
                             //and panel4
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child4.child4.Controls)
+                            foreach (UserControl2 ctrl in MySide4.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
-                                foreach (UserControl2 ctrl in Child4.child4.Controls)
+                                foreach (UserControl2 ctrl in MySide4.Controls)
                                 {
 
 
@@ -2187,7 +2186,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                                                MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
 
                                                                 break;
                                                             }
@@ -2256,18 +2255,18 @@ namespace JalsaDex.Printing
 
                                                     }
 
-                                                    Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                                    MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
                                                     break;//break while loop
                                                 }
                                             }
                                             else
                                             {
-                                                Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                                MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
                                             }
                                         }
                                         else
                                         {
-                                            Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                            MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
                                         }
 
 
@@ -2277,14 +2276,14 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount3.Count == 0)
                                 {
-                                    Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                    MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
                                 }
                                 name3++;
                             }
 
                             else
                             {
-                                Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
                             }
 
 
@@ -2422,14 +2421,14 @@ namespace JalsaDex.Printing
 
                     SizeF labelsize = e.Graphics.MeasureString(text, arialFont1);
 
-                    int width = (int)Math.Abs((Child1.child.Width - labelsize.Width) / 2);
-                    int height = (int)Math.Abs((Child1.child.Height - labelsize.Height) / 2);
-                    Rectangle stringlocation = new Rectangle(width, height / 2, Child1.child.Width, Child1.child.Height);
+                    int width = (int)Math.Abs((MySide1.Width - labelsize.Width) / 2);
+                    int height = (int)Math.Abs((MySide1.Height - labelsize.Height) / 2);
+                    Rectangle stringlocation = new Rectangle(width, height / 2, MySide1.Width, MySide1.Height);
 
 
                     Size s = new Size();
-                    s.Height = Convert.ToInt32(Child1.child.Height);
-                    s.Width = Convert.ToInt32(Child1.child.Width);
+                    s.Height = Convert.ToInt32(MySide1.Height);
+                    s.Width = Convert.ToInt32(MySide1.Width);
 
                     int index = 0;
 
@@ -2468,14 +2467,14 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == false && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
                         {
 
 
-                            Bitmap image1 = new Bitmap(Child1.child.Width, Child1.child.Height);
+                            Bitmap image1 = new Bitmap(MySide1.Width, MySide1.Height);
 
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child1.child.Controls)
+                            foreach (UserControl2 ctrl in MySide1.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
@@ -2483,7 +2482,7 @@ namespace JalsaDex.Printing
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
 
-                                foreach (UserControl2 ctrl in Child1.child.Controls)
+                                foreach (UserControl2 ctrl in MySide1.Controls)
                                 {
 
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
@@ -2671,7 +2670,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                                                 break;
                                                             }
@@ -2742,7 +2741,7 @@ namespace JalsaDex.Printing
                                                         }
                                                     }
 
-                                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                                     break;//break while loop
                                                 }
@@ -2750,13 +2749,13 @@ namespace JalsaDex.Printing
                                             }
                                             else
                                             {
-                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                             }
 
                                         }
                                         else
                                         {
-                                            Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                            MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                         }
 
                                     }
@@ -2764,18 +2763,18 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount.Count == 0)
                                 {
-                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                 }
                                 name++;
                             }
                             else
                             {
-                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                             }
 
 
 
-                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, Child1.child.Width, Child1.child.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
+                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, MySide1.Width, MySide1.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
                             if (image1.Width <= 200)
                             {
                                 arialFont1 = new Font("Arial Black", 7, System.Drawing.FontStyle.Bold);
@@ -2804,12 +2803,12 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
                         {
-                            Bitmap image1 = new Bitmap(Child1.child.Width, Child1.child.Height);
-                            Bitmap image2 = new Bitmap(Child1.child.Width, Child1.child.Height);
+                            Bitmap image1 = new Bitmap(MySide1.Width, MySide1.Height);
+                            Bitmap image2 = new Bitmap(MySide1.Width, MySide1.Height);
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child1.child.Controls)
+                            foreach (UserControl2 ctrl in MySide1.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
@@ -2818,7 +2817,7 @@ namespace JalsaDex.Printing
 
                             if ((identifycontrol.Contains("TextLabel") || identifycontrol.Contains("barcode")))
                             {
-                                foreach (UserControl2 ctrl in Child1.child.Controls)
+                                foreach (UserControl2 ctrl in MySide1.Controls)
                                 {
 
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
@@ -3009,7 +3008,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                                                 break;
                                                             }
@@ -3077,20 +3076,20 @@ namespace JalsaDex.Printing
                                                         }
                                                     }
 
-                                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                                     break;//break while loop
                                                 }
                                             }
                                             else
                                             {
-                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                             }
                                         }
 
                                         else
                                         {
-                                            Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                            MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                         }
 
 
@@ -3100,26 +3099,26 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount.Count == 0)
                                 {
-                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                 }
                                 name++;
                             }
 
                             else
                             {
-                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                             }
 
 
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child2.child2.Controls)
+                            foreach (UserControl2 ctrl in MySide4.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
 
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
-                                foreach (UserControl2 ctrl in Child2.child2.Controls)
+                                foreach (UserControl2 ctrl in MySide4.Controls)
                                 {
 
 
@@ -3311,7 +3310,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                                                MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
 
                                                                 break;
                                                             }
@@ -3379,19 +3378,19 @@ namespace JalsaDex.Printing
 
                                                     }
 
-                                                    Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                                    MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                                     break;//break while loop
                                                 }
                                             }
                                             else
                                             {
-                                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height)); ;
+                                                MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height)); ;
                                             }
                                         }
 
                                         else
                                         {
-                                            Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                            MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                         }
 
 
@@ -3401,14 +3400,14 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount.Count == 0)
                                 {
-                                    Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                    MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                 }
                                 name1++;
                             }
 
                             else
                             {
-                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                MySide4.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                             }
 
 
@@ -3429,10 +3428,10 @@ namespace JalsaDex.Printing
                             Bitmap image22 = new Bitmap(image2, t);
 
 
-                            InvertZOrderOfControls(Child1.child.Controls);
-                            InvertZOrderOfControls(Child2.child2.Controls);
+                            InvertZOrderOfControls(MySide1.Controls);
+                            InvertZOrderOfControls(MySide4.Controls);
 
-                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, Child1.child.Width, Child1.child.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
+                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, MySide1.Width, MySide1.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
                             if (image11.Width <= 200)
                             {
                                 arialFont3 = new Font("Arial Black", 4, System.Drawing.FontStyle.Bold);
@@ -3449,7 +3448,7 @@ namespace JalsaDex.Printing
                             {
 
 
-                                Rectangle Stringpos = new Rectangle(width / 2, height / 2, Child1.child.Width, Child1.child.Height);
+                                Rectangle Stringpos = new Rectangle(width / 2, height / 2, MySide1.Width, MySide1.Height);
                                 singlelabel1.DrawString(text, arialFont3, linGrBrush, Stringpos);
                                 singlelabel2.DrawString(text, arialFont3, linGrBrush, Stringpos);
                             }
@@ -3457,7 +3456,7 @@ namespace JalsaDex.Printing
                             {
 
 
-                                Rectangle Stringpos = new Rectangle(width / 2, height / 2, Child1.child.Width, Child1.child.Height);
+                                Rectangle Stringpos = new Rectangle(width / 2, height / 2, MySide1.Width, MySide1.Height);
                                 singlelabel1.DrawString(text, arialFont1, linGrBrush, Stringpos);
                                 singlelabel2.DrawString(text, arialFont1, linGrBrush, Stringpos);
                             }
@@ -3504,15 +3503,15 @@ namespace JalsaDex.Printing
                         }
 
 
-                        if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == true && MainForm.mainfrm.toolStripButton67.Enabled == true)
+                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
                         {
-                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, Child1.child.Width, Child1.child.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
-                            Bitmap image1 = new Bitmap(Child1.child.Width, Child1.child.Height);
-                            Bitmap image2 = new Bitmap(Child1.child.Width, Child1.child.Height);
-                            Bitmap image3 = new Bitmap(Child1.child.Width, Child1.child.Height);
-                            Bitmap image4 = new Bitmap(Child1.child.Width, Child1.child.Height);
+                            System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, MySide1.Width, MySide1.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
+                            Bitmap image1 = new Bitmap(MySide1.Width, MySide1.Height);
+                            Bitmap image2 = new Bitmap(MySide1.Width, MySide1.Height);
+                            Bitmap image3 = new Bitmap(MySide1.Width, MySide1.Height);
+                            Bitmap image4 = new Bitmap(MySide1.Width, MySide1.Height);
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child1.child.Controls)
+                            foreach (UserControl2 ctrl in MySide1.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
@@ -3521,7 +3520,7 @@ namespace JalsaDex.Printing
 
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
-                                foreach (UserControl2 ctrl in Child1.child.Controls)
+                                foreach (UserControl2 ctrl in MySide1.Controls)
                                 {
 
 
@@ -3710,7 +3709,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                                                 break;
                                                             }
@@ -3778,21 +3777,21 @@ namespace JalsaDex.Printing
 
                                                     }
 
-                                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                                     break;//break while loop
                                                 }
 
                                             }
                                             else
                                             {
-                                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
 
                                             }
                                         }
 
                                         else
                                         {
-                                            Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                            MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                         }
 
 
@@ -3802,25 +3801,25 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount.Count == 0)
                                 {
-                                    Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                    MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                                 }
                                 name++;
                             }
 
                             else
                             {
-                                Child1.child.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
+                                MySide1.DrawToBitmap(image1, new Rectangle(0, 0, image1.Width, image1.Height));
                             }
 
 
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child2.child2.Controls)
+                            foreach (UserControl2 ctrl in MySide2.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
-                                foreach (UserControl2 ctrl in Child2.child2.Controls)
+                                foreach (UserControl2 ctrl in MySide2.Controls)
                                 {
 
 
@@ -4009,7 +4008,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                                                MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
 
                                                                 break;
                                                             }
@@ -4080,18 +4079,18 @@ namespace JalsaDex.Printing
 
                                                     }
 
-                                                    Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                                    MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                                     break;//break while loop
                                                 }
                                             }
                                             else
                                             {
-                                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height)); ;
+                                                MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height)); ;
                                             }
                                         }
                                         else
                                         {
-                                            Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                            MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                         }
 
 
@@ -4101,25 +4100,25 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount1.Count == 0)
                                 {
-                                    Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                    MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                                 }
                                 name1++;
                             }
 
                             else
                             {
-                                Child2.child2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
+                                MySide2.DrawToBitmap(image2, new Rectangle(0, 0, image2.Width, image2.Height));
                             }
 
 
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child3.child3.Controls)
+                            foreach (UserControl2 ctrl in MySide3.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
-                                foreach (UserControl2 ctrl in Child3.child3.Controls)
+                                foreach (UserControl2 ctrl in MySide3.Controls)
                                 {
 
 
@@ -4308,7 +4307,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                                                MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
 
                                                                 break;
                                                             }
@@ -4374,19 +4373,19 @@ namespace JalsaDex.Printing
 
                                                     }
 
-                                                    Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                                    MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
                                                     break;//break while loop
                                                 }
                                             }
                                             else
                                             {
-                                                Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                                MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
                                             }
                                         }
 
                                         else
                                         {
-                                            Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                            MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
                                         }
 
 
@@ -4396,25 +4395,25 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount2.Count == 0)
                                 {
-                                    Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                    MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
                                 }
                                 name2++;
                             }
 
                             else
                             {
-                                Child3.child3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
+                                MySide3.DrawToBitmap(image3, new Rectangle(0, 0, image3.Width, image3.Height));
                             }
 
                             //and panel4
                             identifycontrol.Clear();
-                            foreach (UserControl2 ctrl in Child4.child4.Controls)
+                            foreach (UserControl2 ctrl in MySide4.Controls)
                             {
                                 identifycontrol.Add(ctrl.Name);
                             }
                             if ((identifycontrol.Contains("barcode") || identifycontrol.Contains("TextLabel")))
                             {
-                                foreach (UserControl2 ctrl in Child4.child4.Controls)
+                                foreach (UserControl2 ctrl in MySide4.Controls)
                                 {
 
 
@@ -4605,7 +4604,7 @@ namespace JalsaDex.Printing
 
                                                                 ctrl.img = null;
                                                                 ctrl.Hide();
-                                                                Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                                                MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
 
                                                                 break;
                                                             }
@@ -4674,19 +4673,19 @@ namespace JalsaDex.Printing
 
                                                     }
 
-                                                    Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                                    MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
                                                     break;//break while loop
                                                 }
                                             }
                                             else
                                             {
-                                                Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                                MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
                                             }
                                         }
 
                                         else
                                         {
-                                            Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                            MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
                                         }
 
 
@@ -4696,14 +4695,14 @@ namespace JalsaDex.Printing
                                 }
                                 if (datasetcount3.Count == 0)
                                 {
-                                    Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                    MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
                                 }
                                 name3++;
                             }
 
                             else
                             {
-                                Child4.child4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
+                                MySide4.DrawToBitmap(image4, new Rectangle(0, 0, image4.Width, image4.Height));
                             }
 
 
@@ -4729,7 +4728,7 @@ namespace JalsaDex.Printing
                             }
 
 
-                            Rectangle Stringpos = new Rectangle(width / 2, height / 4, Child1.child.Width, Child1.child.Height);
+                            Rectangle Stringpos = new Rectangle(width / 2, height / 4, MySide1.Width, MySide1.Height);
                             Graphics singlelabel1 = Graphics.FromImage(image11);
                             Graphics singlelabel3 = Graphics.FromImage(image33);
                             singlelabel1.DrawString(text, arialFont3, linGrBrush, Stringpos);

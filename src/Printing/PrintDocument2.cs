@@ -60,7 +60,7 @@ namespace JalsaDex.Printing
             // one page, 64 and 65 mean two, and all four mean four. Any other combination skips
             // the zoom restore entirely, but the data-set refresh below still runs for all four
             // pages.
-            if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == false && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+            if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
             {
                
                     // discsize receives the integer zoom, for example 150 from "150%", together
@@ -89,7 +89,7 @@ namespace JalsaDex.Printing
                 // Forces a repaint so the page shows the restored zoom and stacking.
                 Child1.child.Invalidate();
             }
-            if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == false && MainForm.mainfrm.toolStripButton67.Enabled == false)
+            if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
             {
                
                     // The two-page branch sizes from page 1's ft value only.
@@ -123,7 +123,7 @@ namespace JalsaDex.Printing
                 Child2.child2.Invalidate();
 
             }
-            if (MainForm.mainfrm.toolStripButton64.Enabled == true && MainForm.mainfrm.toolStripButton65.Enabled == true && MainForm.mainfrm.toolStripButton66.Enabled == true && MainForm.mainfrm.toolStripButton67.Enabled == true)
+            if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
             {
                 
                     // The four-page branch also sizes from page 1's ft value alone.

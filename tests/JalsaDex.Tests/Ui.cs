@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,6 +15,19 @@ namespace JalsaDex.Tests
     /// recording its caption and (for message boxes) its text.</summary>
     static class Ui
     {
+        /// <summary>The program reads its folders beside its exe (Application.StartupPath), which under
+        /// dotnet test is the test host's folder: link them there to this test build's copies.</summary>
+        static Ui()
+        {
+            string bin = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
+            foreach (string name in new[] { "Backgrounds", "Library", "Templates", "Formats", "dataset" })
+            {
+                string link = Path.Combine(Application.StartupPath, name);
+                Directory.CreateDirectory(Path.Combine(bin, name));
+                Process.Start("ln", "-sfn \"" + Path.Combine(bin, name) + "\" \"" + link + "\"").WaitForExit();
+            }
+        }
+
         public static List<string> Run(Action action, Func<Form, bool> handle = null)
         {
             var seen = new List<string>();
@@ -35,7 +50,7 @@ namespace JalsaDex.Tests
 
         public static object Call(object target, string method, params object[] args)
         {
-            var m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            var m = (target as Type ?? target.GetType()).GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
             return m.Invoke(target, args);
         }
 
