@@ -12,7 +12,7 @@ namespace JalsaDex.Tests
         {
             var grid = new DataGridView();
             string file = Path.Combine(Path.GetDirectoryName(typeof(ExcelTests).Assembly.Location), "Data", "guests.xlsx");
-            excel.exe.importexcel(file, grid, "", "", 1);
+            Ui.Run(() => excel.exe.importexcel(file, grid, "", "", 1));
             var table = (DataTable)grid.DataSource;
             Assert.Equal(new[] { "Column0", "Column1" }, new[] { table.Columns[0].ColumnName, table.Columns[1].ColumnName });
             Assert.Equal(3, table.Rows.Count);
