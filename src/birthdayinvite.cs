@@ -396,9 +396,9 @@ namespace JalsaDex
         private static RadioButton radio(string name, string text, int x, bool check)
         {
             RadioButton r = new RadioButton();
-            r.AutoSize = true;
             r.Checked = check;
-            r.Location = new Point(x, 2);
+            r.Location = new Point(x, 0);
+            r.Size = new Size(text.Length > 3 ? 62 : 48, 22);
             r.Name = name;
             r.TabStop = check;
             r.Text = text;
@@ -415,7 +415,7 @@ namespace JalsaDex
             p.Controls.Add(b);
             p.Location = new Point(x, y);
             p.Name = name;
-            p.Size = new Size(120, 22);
+            p.Size = new Size(b.Right, 22);
             return p;
         }
 
@@ -438,9 +438,9 @@ namespace JalsaDex
             this.textBox8 = field("textBox8", 110, 22, 300, 20);
             this.textBox6 = field("textBox6", 110, 50, 300, 20);
             this.radioButton1 = radio("radioButton1", "Groom", 0, true);
-            this.radioButton2 = radio("radioButton2", "Bride", 60, false);
+            this.radioButton2 = radio("radioButton2", "Bride", 64, false);
             this.radioButton3 = radio("radioButton3", "Groom", 0, false);
-            this.radioButton4 = radio("radioButton4", "Bride", 60, true);
+            this.radioButton4 = radio("radioButton4", "Bride", 64, true);
             this.panel1 = pair("panel1", this.radioButton1, this.radioButton2, 420, 21);
             this.panel2 = pair("panel2", this.radioButton3, this.radioButton4, 420, 49);
             this.radioButton5 = radio("radioButton5", "Yes", 0, false);
