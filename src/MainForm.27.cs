@@ -697,6 +697,25 @@ namespace JalsaDex
             }
         }
 
+        /// <summary>
+        /// The text pane's source (comboBox9) and data set (comboBox8) go to the selected text; a
+        /// "Series" text shows its data set's first value, as a design opened does.
+        /// </summary>
+        private void comboBox8_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!effectchngeflag || (comboBox9.Text == "Series" && comboBox8.SelectedIndex < 0))
+            {
+                return;
+            }
+            if (comboBox9.Text == "Series")
+            {
+                effectchngeflag = false;
+                textBox5.Text = MyGetSet.Get_First_Value_Of_Dataset(comboBox8.Text);
+                effectchngeflag = true;
+            }
+            textproperty();
+        }
+
         /// <summary>Writes the shape pane to the selected element and repaints.</summary>
         public void tooleffects()
         {

@@ -1379,6 +1379,7 @@ namespace JalsaDex
             this.comboBox9.Name = "comboBox9";
             this.comboBox9.Size = new Size(130, 21);
             this.comboBox9.TabIndex = 17;
+            this.comboBox9.SelectedIndexChanged += new EventHandler(this.comboBox8_SelectedIndexChanged);
             // 
             // label49
             // 
@@ -1396,6 +1397,7 @@ namespace JalsaDex
             this.comboBox8.Name = "comboBox8";
             this.comboBox8.Size = new Size(130, 21);
             this.comboBox8.TabIndex = 19;
+            this.comboBox8.SelectedIndexChanged += new EventHandler(this.comboBox8_SelectedIndexChanged);
             // 
             // button4
             // 

@@ -163,7 +163,7 @@ namespace JalsaDex
                 string[] list = System.IO.Directory.GetFiles(Application.StartupPath + "\\dataset", "*.*", System.IO.SearchOption.AllDirectories);
                 foreach (string file in list)
                 {
-                    string[] spli = file.Split('\\');
+                    string[] spli = file.Split('\\', '/');
                     string filenm = spli[spli.Length - 1];
                     this.comboBox1.Items.Add(filenm);
                 }
@@ -264,7 +264,7 @@ namespace JalsaDex
                                     string[] list = System.IO.Directory.GetFiles(Application.StartupPath + "\\dataset", "*.*", System.IO.SearchOption.AllDirectories);
                                     foreach (string file in list)
                                     {
-                                        string[] spli = file.Split('\\');
+                                        string[] spli = file.Split('\\', '/');
                                         string filenm = spli[spli.Length - 1];
                                         this.comboBox1.Items.Add(filenm);
                                     }

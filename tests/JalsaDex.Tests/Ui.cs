@@ -74,7 +74,8 @@ namespace JalsaDex.Tests
 
         /// <summary>
         /// Runs action on the program's UI thread. Each modal window that appears meanwhile is offered to
-        /// handle (which may press its buttons and return true); otherwise it is closed. Returns what was
+        /// handle (which may press its buttons and return true; message boxes too, e.g. to press Yes);
+        /// otherwise it is closed. Returns what was
         /// seen: a message box's text, or another window's class name.
         /// </summary>
         public static List<string> Run(Action action, Func<Form, bool> handle = null)
@@ -94,7 +95,7 @@ namespace JalsaDex.Tests
                         var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
                         handled.Add(f);
-                        if (text != null || handle == null || !handle(f))
+                        if (handle == null || !handle(f))
                             f.Close();
                     }
                     handled.RemoveWhere(f => !f.Visible);
