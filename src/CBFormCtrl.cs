@@ -54,7 +54,8 @@ namespace JalsaDex
         /// <summary>
         /// CtrlName is the short type name and PartialName the namespace; CreateControl's default
         /// branch relies on this pairing. Only properties whose declared type is serializable are
-        /// recorded, and a getter that throws is traced and skipped.
+        /// recorded (not Cursor: Mono's clipboard serializes the data, and a stock cursor cannot be
+        /// serialized), and a getter that throws is traced and skipped.
         /// </summary>
         public CBFormCtrl(Control ctrl)
         {
@@ -66,7 +67,7 @@ namespace JalsaDex
             {
                 try
                 {
-                    if (pd.PropertyType.IsSerializable)
+                    if (pd.PropertyType.IsSerializable && pd.PropertyType != typeof(Cursor))
                     {
                         propertyList.Add(pd.Name, pd.GetValue(ctrl));
                     }                    

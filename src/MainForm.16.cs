@@ -494,8 +494,9 @@ namespace JalsaDex
                                     currentvalue = Convert.ToInt32(z);
 
                                     // zoomper is the zoom as a fraction, so 150% gives 1.5 and 25%
-                                    // gives 0.25.
-                                    Child1.child.zoomper = float.Parse(((Convert.ToDouble(tZoom.Text.Replace("%", "") ) / 100)).ToString());
+                                    // gives 0.25. The front's goes through Zoom, which also gives
+                                    // the rulers the factor.
+                                    Child1.child.Zoom = float.Parse(((Convert.ToDouble(tZoom.Text.Replace("%", "") ) / 100)).ToString());
                                     Child2.child2.zoomper = float.Parse(((Convert.ToDouble(tZoom.Text.Replace("%", "")) / 100)).ToString());
                                     Child3.child3.zoomper = float.Parse(((Convert.ToDouble(tZoom.Text.Replace("%", "")) / 100)).ToString());
                                     Child4.child4.zoomper = float.Parse(((Convert.ToDouble(tZoom.Text.Replace("%", "")) / 100)).ToString());
@@ -662,7 +663,7 @@ namespace JalsaDex
                     Child4.child4.wd1 = orignlwd;
                     Child4.child4.ht1 = orignlht;
                     Application.DoEvents();
-                    Child1.child.zoomper = float.Parse(((Convert.ToDouble(tZoom.Text.Replace("%",""))/100)).ToString());
+                    Child1.child.Zoom = float.Parse(((Convert.ToDouble(tZoom.Text.Replace("%",""))/100)).ToString()); // rulers follow
                     Child2.child2.zoomper = float.Parse(((Convert.ToDouble(tZoom.Text.Replace("%", ""))/100)).ToString());
                     Child3.child3.zoomper = float.Parse(((Convert.ToDouble(tZoom.Text.Replace("%", ""))/100)).ToString());
                     Child4.child4.zoomper = float.Parse(((Convert.ToDouble(tZoom.Text.Replace("%", ""))/100)).ToString());

@@ -1302,6 +1302,8 @@ namespace JalsaDex
                 MessageBox.Show(this, "Please unlock control to work on it's property", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            // The pick box handles leave the side first: their TabIndex names the handle.
+            PickBox.picbox.removehandles();
             foreach (Control c in con.Parent.Controls)
             {
                 if (c != con)

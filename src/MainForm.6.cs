@@ -55,10 +55,12 @@ namespace JalsaDex
                     if (panel1.Controls.Contains(Child1.child))
                     {
                         Child1.child.selectcontrol = null;
-                        // A non-null enteredcontrol takes priority over temp. While it is set,
-                        // this page's temp list is not read, and the else branch below only
-                        // removes that element.
-                        if (enteredcontrol == null)
+                        // A non-null enteredcontrol still on this page takes priority over
+                        // temp. While it is, this page's temp list is not read, and the else
+                        // branch below only removes that element. One no longer on the page
+                        // (replaced by redo, deleted, cut, or left from a closed design) is
+                        // ignored.
+                        if (enteredcontrol == null || enteredcontrol.Parent != Child1.child)
                         {
                             // Only the newest entry, the one at Count - 1, is ever handled,
                             // because every path through the loop body ends in break. With three
@@ -708,9 +710,9 @@ namespace JalsaDex
                     if (panel1.Controls.Contains(Child2.child2))
                     {
                         Child2.child2.selectcontrol = null;
-                        // Non-null enteredcontrol1 takes priority: temp1 is not read, and the else
-                        // branch only removes that element from Child2.child2.
-                        if (enteredcontrol1 == null)
+                        // Non-null enteredcontrol1 still on Child2.child2 takes priority: temp1 is
+                        // not read, and the else branch only removes that element from it.
+                        if (enteredcontrol1 == null || enteredcontrol1.Parent != Child2.child2)
                         {
                             // Only the entry at Count - 1 is used, because every path ends in
                             // break. With two entries, i is 1, entry 1 is used, and entry 0 is
@@ -1325,9 +1327,9 @@ namespace JalsaDex
                     if (panel1.Controls.Contains(Child3.child3))
                     {
                         Child3.child3.selectcontrol = null;
-                        // While enteredcontrol2 is set, temp2 is not read and this page's step
-                        // only removes that element.
-                        if (enteredcontrol2 == null)
+                        // While enteredcontrol2 is set and on this page, temp2 is not read and
+                        // this page's step only removes that element.
+                        if (enteredcontrol2 == null || enteredcontrol2.Parent != Child3.child3)
                         {
                             // Only temp2[Count - 1] is handled, because each path ends in break.
                             // With four entries, i is 3 and entries 0 to 2 remain. An empty temp2
@@ -1927,9 +1929,9 @@ namespace JalsaDex
                     if (panel1.Controls.Contains(Child4.child4))
                     {
                         Child4.child4.selectcontrol = null;
-                        // A set enteredcontrol3 means this step only removes that element, and
-                        // temp3 is not read.
-                        if (enteredcontrol3 == null)
+                        // A set enteredcontrol3 still on this page means this step only removes
+                        // that element, and temp3 is not read.
+                        if (enteredcontrol3 == null || enteredcontrol3.Parent != Child4.child4)
                         {
                             // Only temp3[Count - 1] is used, because each path ends in break. With
                             // one entry, i is 0 and temp3 is empty afterwards. An empty temp3
