@@ -284,7 +284,6 @@ namespace JalsaDex
                         watermarkcheck = false;
                     }
                     watermrkclr = a.watercolor;
-                    watermarkfont = a.waterfont;
                     waterfont1 = a.waterfont1;
                     watermarktext = a.watertext;
                     watermarkposition = a.waterposition;
@@ -351,6 +350,9 @@ namespace JalsaDex
                     // ht and wd are passed as (height, width), matching blankfrmtsize taking d1 as
                     // the height and d2 as the width.
                     blankfrmtsize(ht, wd);
+                    // Set after blankfrmtsize, whose zoom would otherwise scale the saved font
+                    // once more than the callers' own zoom of the side afterwards.
+                    watermarkfont = a.waterfont;
                 }
             }
 

@@ -1051,12 +1051,15 @@ namespace JalsaDex
                         Child4.child4.ZoomInOutfittowindow(ink.currentsize, z);
 
                     }
-                    
+                    // The sides now stand at the fit zoom retchildrecord1 wrote to tZoom; the next
+                    // zoom (and Save's return to 100%) scales from it.
+                    currentvalue = removevalue = Child1.child.ft;
                     Dirty = false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    MessageBox.Show(ex.ToString());
+                    // Not a design: the file is let go and the user told so, without the exception.
+                    fp.Close();
                     panel1.Controls.Remove(Child1.child);
                     panel1.Controls.Remove(Child2.child2);
                     panel1.Controls.Remove(Child3.child3);

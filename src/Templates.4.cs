@@ -551,7 +551,8 @@ namespace JalsaDex
                 Child1.child.filename = "Document1";
                 if (statusflag == true)
                 {
-                    this.Hide();
+                    // Ends ShowDialog (Mono does not end it on Hide); FormClosed then keeps the template.
+                    this.DialogResult = DialogResult.OK;
                     birthdayinvite.brdyinvite.pictureBox1.Image = null;
                     Child1.child.Show();
                     MainForm.mainfrm._enable = true;

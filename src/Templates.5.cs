@@ -294,12 +294,12 @@ namespace JalsaDex
 
 		/// <summary>
 		/// With statusflag set, all four pages are cleared and restored from the saved records, and
-		/// Child1 is shown in the main panel again. Otherwise, the editor is reset to an empty,
-		/// disabled state.
+		/// Child1 is shown in the main panel again; Select (DialogResult OK) keeps the new template.
+		/// Otherwise, the editor is reset to an empty, disabled state.
 		/// </summary>
 		private void Templates_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			if (this.statusflag)
+			if (this.statusflag && this.DialogResult != DialogResult.OK)
 			{
 				Child1.child.Controls.Clear();
 				Child2.child2.Controls.Clear();

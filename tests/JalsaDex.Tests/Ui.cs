@@ -94,7 +94,7 @@ namespace JalsaDex.Tests
                         var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
                         handled.Add(f);
-                        if (text != null || handle == null || !handle(f))
+                        if (handle == null || !handle(f))
                             f.Close();
                     }
                     handled.RemoveWhere(f => !f.Visible);
