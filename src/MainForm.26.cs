@@ -233,8 +233,8 @@ namespace JalsaDex
                     }
                 }
             }
-            // The dialog gets the live side controls, not copies, so edits made there land on them
-            // directly.
+            // The dialog gets the copies Normalize_Panel made, not the live sides: only the Front's
+            // texts are carried back below, the other sides' edits are dropped with the copies.
             form.MySide1 = C1;
             form.MySide2 = C2;
             form.MySide3 = C3;
