@@ -78,7 +78,7 @@ namespace JalsaDex
                 mClient.UseDefaultCredentials = false;
                 // The login uses Email_ID, not User_name, together with Password.
                 mClient.Credentials = new NetworkCredential(Email_ID, Password);
-                mClient.EnableSsl = true;
+                mClient.EnableSsl = Enable_SSL;
                 return mClient;
             }
             catch (Exception)

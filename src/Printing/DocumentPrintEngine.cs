@@ -58,6 +58,20 @@ namespace JalsaDex.Printing
             printDocument = new PrintDocument();
         }
         /// <summary>
+        /// The card's sides, from its fold: 1 (front), 2 (front and back) or 4. Not from the side
+        /// buttons' Enabled: under Mono the print dialog, being modal, disables the main window, and
+        /// its buttons then all read Enabled == false.
+        /// </summary>
+        public static int Sides
+        {
+            get
+            {
+                Card_Orientation fold = MainForm.mainfrm.Get_MyCard_Orientation();
+                return fold == Card_Orientation.Front ? 1 : fold == Card_Orientation.HalfSide || fold == Card_Orientation.HalfTop ? 2 : 4;
+            }
+        }
+
+        /// <summary>
         /// Gets or sets currently edited document
         /// </summary>
         public Child1 Document
@@ -189,10 +203,9 @@ namespace JalsaDex.Printing
                 // current Count is kept as it is.
                 if (maxflag == false && countflag == false)
                 {
-                    // Which pages are scanned depends on the enabled state of the four toolbar
-                    // buttons. One button scans page 1, two buttons scan pages 1 and 2, and all
-                    // four scan every page. Any other combination scans nothing.
-                    if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                    // Which pages are scanned depends on the card's sides: the front alone, the
+                    // front and back, or all four.
+                    if (DocumentPrintEngine.Sides == 1)
                     {
                         foreach (UserControl2 use in Child1.child.Controls)
                         {
@@ -219,7 +232,7 @@ namespace JalsaDex.Printing
                     #endregion
 
                     #region connection for  excel
-                    if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                    if (DocumentPrintEngine.Sides == 2)
                     {
                         foreach (UserControl2 use in Child1.child.Controls)
                         {
@@ -251,7 +264,7 @@ namespace JalsaDex.Printing
                     #endregion
 
                     #region connection for excel
-                    if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
+                    if (DocumentPrintEngine.Sides == 4)
                     {
                         foreach (UserControl2 use in Child1.child.Controls)
                         {
@@ -320,9 +333,7 @@ namespace JalsaDex.Printing
                     #region for docume1 excel
                     {
                         
-                        // If no button combination below matches, _columns and _rows keep the
-                        // values from the last call.
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                        if (DocumentPrintEngine.Sides == 1)
                         {
                             // Columns are counted as floor((width + sep) / (sep + card width)),
                             // because n cards need only n - 1 gaps. For example, a printable width
@@ -334,21 +345,21 @@ namespace JalsaDex.Printing
                                 (double)(Format.PrintableArea.Height + Format.ColumnsSepWidth) / (Format.ColumnsSepWidth + Document.ht)));
                         }
 
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                        if (DocumentPrintEngine.Sides == 2)
                         {
                             _columns = Convert.ToInt32(Math.Floor(
                                (double)(Format.PrintableArea.Width + Format.ColumnsSepWidth) / (Format.ColumnsSepWidth + Document.wd)));
-                            // With the first two toolbar buttons enabled, each card takes two
-                            // faces stacked vertically, so a row must fit twice the card height.
+                            // A two-sided card takes two faces stacked vertically, so a row must
+                            // fit twice the card height.
                             _rows = Convert.ToInt32(Math.Floor(
                                 (double)(Format.PrintableArea.Height + Format.ColumnsSepWidth) / (Format.ColumnsSepWidth + Document.ht*2)));
                         }
 
 
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
+                        if (DocumentPrintEngine.Sides == 4)
                         {
-                            // With all four buttons enabled, each card is a 2 x 2 block, so both
-                            // the width and the height are doubled.
+                            // A four-sided card is a 2 x 2 block, so both the width and the height
+                            // are doubled.
                             _columns = Convert.ToInt32(Math.Floor(
                                (double)(Format.PrintableArea.Width + Format.ColumnsSepWidth) / (Format.ColumnsSepWidth + Document.wd*2)));
                             _rows = Convert.ToInt32(Math.Floor(
@@ -362,8 +373,7 @@ namespace JalsaDex.Printing
                 }
                 else
                 {
-                    // When printflag is set, single-card sizing is used no matter which buttons
-                    // are enabled.
+                    // When printflag is set, single-card sizing is used whatever the sides.
                     _columns = Convert.ToInt32(Math.Floor(
                                       (double)(Format.PrintableArea.Width + Format.ColumnsSepWidth) / (Format.ColumnsSepWidth + Document.wd)));
                     _rows = Convert.ToInt32(Math.Floor(

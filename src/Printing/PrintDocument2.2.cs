@@ -90,20 +90,20 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                        if (DocumentPrintEngine.Sides == 1)
                         {
                             xTranslation = Convert.ToInt32(((lblCell.Column * (PrintEngine.Document.wd + PrintEngine.Format.ColumnsSepWidth)) * conv) + PrintEngine.Format.PageSettings.Margins.Left);
                             yTranslation = Convert.ToInt32((lblCell.Row * (PrintEngine.Document.ht + PrintEngine.Format.RowsSepHeight)) * conv + PrintEngine.Format.PageSettings.Margins.Top);
 
                         }
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                        if (DocumentPrintEngine.Sides == 2)
                         {
                             lblCell.Row = lblCell.Row * 2;
                             xTranslation = Convert.ToInt32(((lblCell.Column * (PrintEngine.Document.wd + PrintEngine.Format.ColumnsSepWidth)) * conv) + PrintEngine.Format.PageSettings.Margins.Left);
                             yTranslation = Convert.ToInt32(((lblCell.Row) * (PrintEngine.Document.ht)) * conv + PrintEngine.Format.PageSettings.Margins.Top + lblCell.Row * (PrintEngine.Format.RowsSepHeight));
 
                         }
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
+                        if (DocumentPrintEngine.Sides == 4)
                         {
                             lblCell.Row = lblCell.Row * 2;
                             lblCell.Column = lblCell.Column * 2;
@@ -118,7 +118,7 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                        if (DocumentPrintEngine.Sides == 1)
                         {
 
                             Bitmap image1 = new Bitmap(MySide1.Width, MySide1.Height);
@@ -450,7 +450,7 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                        if (DocumentPrintEngine.Sides == 2)
                         {
                             Bitmap image1 = new Bitmap(MySide1.Width, MySide1.Height);
                             Bitmap image2 = new Bitmap(MySide4.Width, MySide4.Height);
@@ -1094,7 +1094,7 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
+                        if (DocumentPrintEngine.Sides == 4)
                         {
 
                             System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, MySide1.Width, MySide1.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
@@ -2467,7 +2467,7 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == false && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                        if (DocumentPrintEngine.Sides == 1)
                         {
 
 
@@ -2803,7 +2803,7 @@ namespace JalsaDex.Printing
 
 
 
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                        if (DocumentPrintEngine.Sides == 2)
                         {
                             Bitmap image1 = new Bitmap(MySide1.Width, MySide1.Height);
                             Bitmap image2 = new Bitmap(MySide1.Width, MySide1.Height);
@@ -3503,7 +3503,7 @@ namespace JalsaDex.Printing
                         }
 
 
-                        if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
+                        if (DocumentPrintEngine.Sides == 4)
                         {
                             System.Drawing.Drawing2D.LinearGradientBrush linGrBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, MySide1.Width, MySide1.Height), Color.Black, Color.Red, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
                             Bitmap image1 = new Bitmap(MySide1.Width, MySide1.Height);

@@ -106,10 +106,10 @@ namespace JalsaDex.Printing
             minidiscsize1 = Convert.ToInt32(6000 / Child1.child.ft);
             minidiscsize2 = Convert.ToInt32(12000 / Child1.child.ft);
 
-            // The sizes are halved only when all four buttons are enabled. The divided layout
-            // below needs 66 and 67 disabled, so it always works from the unhalved sizes. Odd
+            // The sizes are halved only for a four-sided card. The divided layout below is for a
+            // two-sided card, so it always works from the unhalved sizes. Odd
             // values lose a pixel, for example 41 becomes 20.
-            if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == true && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == true)
+            if (DocumentPrintEngine.Sides == 4)
             {
                 discsize1 = discsize1 / 2;
                 discsize2 = discsize2 / 2;
@@ -157,7 +157,7 @@ namespace JalsaDex.Printing
             if (Child1.child.gtshpe == "Standard Size (120 * 120)")
             {
                 //Standard Size Divide HV   
-                if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                if (DocumentPrintEngine.Sides == 2)
                 {
                     if (Property.pro.radioButton3.Checked == true)
                     {
@@ -197,7 +197,7 @@ namespace JalsaDex.Printing
             if (Child1.child.gtshpe == "Mini Size (80 * 80)")
             {
                 //Mini Size Divide HV
-                if (MainForm.mainfrm.toolStripButton_Front.Enabled == true && MainForm.mainfrm.toolStripButton_Back.Enabled == true && MainForm.mainfrm.toolStripButton_In_Left.Enabled == false && MainForm.mainfrm.toolStripButton_In_Rite.Enabled == false)
+                if (DocumentPrintEngine.Sides == 2)
                 {
                     if (Property.pro.radioButton3.Checked == true)
                     {
