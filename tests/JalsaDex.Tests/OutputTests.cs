@@ -67,10 +67,11 @@ namespace JalsaDex.Tests
             Assert.Equal(sides == 1 ? "Front" : sides == 2 ? "HalfSide" : "QuaterSide", Child1.child.cardside);
         }
 
-        /// <summary>Export (Save As Image / PDF) with the format and file filled in the ExportCard dialog.</summary>
+        /// <summary>File → Save As Image / Save As PDF, with the format and file filled in the ExportCard dialog.</summary>
         static System.Collections.Generic.List<string> Export(string format, string file)
         {
-            return Ui.Run(() => MainForm.mainfrm.Export_IMAGE_Or_PDF(), f =>
+            string menu = format == "Pdf" ? "saveAsPdfToolStripMenuItem_Click" : "saveAsImageToolStripMenuItem_Click";
+            return Ui.Run(() => Ui.Call(MainForm.mainfrm, menu, MainForm.mainfrm, EventArgs.Empty), f =>
             {
                 if (!(f is ExportCard e)) return false;
                 Ui.Field<ComboBox>(e, "comboBox2").SelectedItem = format;
@@ -128,14 +129,14 @@ namespace JalsaDex.Tests
             Assert.Equal(new[] { "ExportCard", "Please choose the file to export to." }, Export("png", ""));
         }
 
-        /// <summary>Print → Preview with the card count typed: the preview's pages, as a PreviewPrintController
+        /// <summary>Print button → Preview with the card count typed: the preview's pages, as a PreviewPrintController
         /// makes them; the first must show the card.</summary>
         int PreviewPages(string count)
         {
             cups.Start();
             int pages = -1;
             bool card = false;
-            var seen = Ui.Run(() => MainForm.mainfrm.printfile(), f =>
+            var seen = Ui.Run(() => Ui.Call(MainForm.mainfrm, "Print_Click", MainForm.mainfrm, EventArgs.Empty), f =>
             {
                 if (f is Printing.PrintDocument2 p)
                 {
