@@ -714,6 +714,16 @@ namespace JalsaDex
                 effectchngeflag = true;
             }
             textproperty();
+            UserControl2 con = shownselect();
+            if (comboBox9.Text == "Series" && con != null)
+            {
+                // The print code reads the series' rows from the element, as the barcode editor sets them.
+                dataset ds = new dataset();
+                ds.openfilename(comboBox8.Text);
+                con._bardata = dataset.datasetfrm.dataTable1;
+                con.barcount = ds.dataGridView1.Rows.Count - 1;
+                ds.Dispose();
+            }
         }
 
         /// <summary>Writes the shape pane to the selected element and repaints.</summary>

@@ -209,7 +209,7 @@ namespace JalsaDex.Printing
                     {
                         foreach (UserControl2 use in Child1.child.Controls)
                         {
-                            if (use.Name == "barcode" && use.barsource == "DataSet" || use.Name == "TextLabel" && use.barsource == "DataSet")
+                            if (use.Name == "barcode" && use.barsource == "DataSet" || use.Name == "TextLabel" && (use.barsource == "DataSet" || use.barsource == "Series"))
                            {
                                 dataset frm = new dataset();
                                 frm.openfilename(use.bardataset);
@@ -236,7 +236,7 @@ namespace JalsaDex.Printing
                     {
                         foreach (UserControl2 use in Child1.child.Controls)
                         {
-                            if (use.Name == "barcode" && use.barsource == "DataSet" || use.Name == "TextLabel" && use.barsource == "DataSet")
+                            if (use.Name == "barcode" && use.barsource == "DataSet" || use.Name == "TextLabel" && (use.barsource == "DataSet" || use.barsource == "Series"))
                             {
                                 dataset frm = new dataset();
                                 frm.openfilename(use.bardataset);
@@ -249,7 +249,7 @@ namespace JalsaDex.Printing
 
                         foreach (UserControl2 use1 in Child4.child4.Controls)
                         {
-                            if (use1.Name == "barcode" && use1.barsource == "DataSet" || use1.Name == "TextLabel" && use1.barsource == "DataSet")
+                            if (use1.Name == "barcode" && use1.barsource == "DataSet" || use1.Name == "TextLabel" && (use1.barsource == "DataSet" || use1.barsource == "Series"))
                             {
                                 dataset frm1 = new dataset();
                                 frm1.openfilename(use1.bardataset);
@@ -268,7 +268,7 @@ namespace JalsaDex.Printing
                     {
                         foreach (UserControl2 use in Child1.child.Controls)
                         {
-                            if (use.Name == "barcode" && use.barsource == "DataSet" || use.Name == "TextLabel" && use.barsource == "DataSet")
+                            if (use.Name == "barcode" && use.barsource == "DataSet" || use.Name == "TextLabel" && (use.barsource == "DataSet" || use.barsource == "Series"))
                             {
                                 dataset frm = new dataset();
                                 frm.openfilename(use.bardataset);
@@ -282,7 +282,7 @@ namespace JalsaDex.Printing
 
                         foreach (UserControl2 use1 in Child2.child2.Controls)
                         {
-                            if (use1.Name == "barcode" && use1.barsource == "DataSet" || use1.Name == "TextLabel" && use1.barsource == "DataSet")
+                            if (use1.Name == "barcode" && use1.barsource == "DataSet" || use1.Name == "TextLabel" && (use1.barsource == "DataSet" || use1.barsource == "Series"))
                             {
                                 dataset frm1 = new dataset();
                                 frm1.openfilename(use1.bardataset);
@@ -296,7 +296,7 @@ namespace JalsaDex.Printing
 
                         foreach (UserControl2 use2 in Child3.child3.Controls)
                         {
-                            if (use2.Name == "barcode" && use2.barsource == "DataSet" || use2.Name == "TextLabel" && use2.barsource == "DataSet")
+                            if (use2.Name == "barcode" && use2.barsource == "DataSet" || use2.Name == "TextLabel" && (use2.barsource == "DataSet" || use2.barsource == "Series"))
                             {
                                 dataset frm2 = new dataset();
                                 frm2.openfilename(use2.bardataset);
@@ -312,7 +312,7 @@ namespace JalsaDex.Printing
 
                         foreach (UserControl2 use3 in Child4.child4.Controls)
                         {
-                            if (use3.Name == "barcode" && use3.barsource == "DataSet" || use3.Name == "TextLabel" && use3.barsource == "DataSet")
+                            if (use3.Name == "barcode" && use3.barsource == "DataSet" || use3.Name == "TextLabel" && (use3.barsource == "DataSet" || use3.barsource == "Series"))
                             {
 
                                 dataset frm3 = new dataset();

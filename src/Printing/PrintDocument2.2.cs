@@ -138,7 +138,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -471,7 +471,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -772,7 +772,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -1119,7 +1119,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -1413,7 +1413,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -1709,7 +1709,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -2004,7 +2004,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -2488,7 +2488,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -2823,7 +2823,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -3125,7 +3125,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -3527,7 +3527,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -3826,7 +3826,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -4125,7 +4125,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
@@ -4420,7 +4420,7 @@ namespace JalsaDex.Printing
                                     if (ctrl.Name == "TextLabel" || ctrl.Name == "barcode")
                                     {
 
-                                        if (ctrl.barsource == "DataSet")
+                                        if (ctrl.barsource == "DataSet" || ctrl.barsource == "Series")
                                         {
 
                                             String str = Application.StartupPath + "\\dataset\\" + ctrl.bardataset;
