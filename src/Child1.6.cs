@@ -65,8 +65,17 @@ namespace JalsaDex
                 // The clip keeps the background inside the shape. Setting Region also trims the
                 // panel window itself, so the area outside the shape is neither painted nor
                 // clickable.
-                graphics.SetClip(path);
-                Region = new Region(path);
+                // libgdiplus makes a region from a path as if its fill mode were winding, so the
+                // disc's hole is cut out of it here.
+                Region region = new Region(path);
+                if (gtshpe == "Standard Size (120 * 120)" || gtshpe == "Mini Size (80 * 80)")
+                {
+                    GraphicsPath hole = new GraphicsPath();
+                    hole.AddEllipse((Width / 2) - mindisc1, (Height / 2) - mindisc1, mindisc2, mindisc2);
+                    region.Exclude(hole);
+                }
+                graphics.SetClip(region, CombineMode.Replace);
+                Region = region;
                 
                 if (ctype == "Solid Color")
                 {

@@ -163,7 +163,7 @@ namespace JalsaDex
         public Color CurrentColour = Color.Black;
         
 
-        public string gtshpe = "";
+        public string gtshpe = "Rectangle"; // as New sets it; an empty shape gives an empty Region and an invisible side
         public string ctype="";
         string wingfont;
         string wingfonttype;

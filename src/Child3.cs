@@ -129,7 +129,7 @@ namespace JalsaDex
         private Brush tBrush = null;
 
         private string txt = "";
-        public string gtshpe = "";
+        public string gtshpe = "Rectangle"; // as New sets it; an empty shape gives an empty Region and an invisible side
         public Color clr = Color.White;
         public string ctype = "Solid Color";
         public Color clrg = Color.White;
@@ -3861,10 +3861,18 @@ namespace JalsaDex
 
                 // The clip and region both come from the shape path. Nothing paints outside the
                 // shape, and clicks outside it do not reach the canvas.
-                g.SetClip(p);
                 // A new Region is built on every paint, so the window outline always follows the
-                // latest shape.
-                this.Region = new Region(p);
+                // latest shape. libgdiplus makes a region from a path as if its fill mode were
+                // winding, so the disc's hole is cut out of it here.
+                Region region = new Region(p);
+                if (gtshpe == "Standard Size (120 * 120)" || gtshpe == "Mini Size (80 * 80)")
+                {
+                    GraphicsPath hole = new GraphicsPath();
+                    hole.AddEllipse((this.Width / 2) - mindisc1, (this.Height / 2) - mindisc1, mindisc2, mindisc2);
+                    region.Exclude(hole);
+                }
+                g.SetClip(region, CombineMode.Replace);
+                this.Region = region;
 
                 #region background design
                 if (ctype == "Solid Color")

@@ -474,6 +474,7 @@ namespace JalsaDex
                         }
                         else if (dr == DialogResult.Cancel)
                         {
+                            _Load_from_Template = false;
                             return;
                         }
                     }
@@ -551,7 +552,9 @@ namespace JalsaDex
                 Child1.child.filename = "Document1";
                 if (statusflag == true)
                 {
-                    this.Hide();
+                    // Close, not Hide: under Mono a hidden modal form never re-enables its owner.
+                    // FormClosed leaves the card alone while _Load_from_Template is set.
+                    this.Close();
                     birthdayinvite.brdyinvite.pictureBox1.Image = null;
                     Child1.child.Show();
                     MainForm.mainfrm._enable = true;
@@ -593,12 +596,15 @@ namespace JalsaDex
                     Setting.set.textBox1.Clear();
 
                     MainForm.mainfrm._enable = false;
-                    this.Hide();
+                    this.Close();
                     birthdayinvite.brdyinvite.templateflag = true;
                     showinvitation();
 
                     birthdayinvite.brdyinvite.Owner = this;
                     birthdayinvite.brdyinvite.ShowDialog();
+                    // The template is on the card whichever button closed the details form.
+                    MainForm.mainfrm._enable = true;
+                    MainForm.mainfrm.enableControls();
                 }
                 if (temp.radioButton1.Checked == true)
                 {

@@ -299,6 +299,11 @@ namespace JalsaDex
 		/// </summary>
 		private void Templates_FormClosed(object sender, FormClosedEventArgs e)
 		{
+			// Select and Customize closes the form with the chosen template on the card.
+			if (this._Load_from_Template)
+			{
+				return;
+			}
 			if (this.statusflag)
 			{
 				Child1.child.Controls.Clear();

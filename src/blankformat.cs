@@ -88,19 +88,17 @@ namespace JalsaDex
                 {
                     string side = cardside();
                     labelnamesize.newcard(numericUpDown1.Value, numericUpDown2.Value, side);
-                    if (radioButton7.Checked)
+                    // Plain white is a solid white background too, so the card is painted at its size.
+                    Color c = radioButton7.Checked ? textBox1.BackColor : Color.White;
+                    Child1.child.getcolor(c, c, "Solid Color", 0, null, "", Child1.child.chldbrdrclr, Child1.child.chldbrdrwd, Child1.child.chlddash, Child1.child.gtshpe);
+                    if (side == "QuaterSide" || side == "QuaterTop")
                     {
-                        Color c = textBox1.BackColor;
-                        Child1.child.getcolor(c, c, "Solid Color", 0, null, "", Child1.child.chldbrdrclr, Child1.child.chldbrdrwd, Child1.child.chlddash, Child1.child.gtshpe);
-                        if (side == "QuaterSide" || side == "QuaterTop")
-                        {
-                            Child2.child2.getcolor(c, c, "Solid Color", 0, null, "", Child2.child2.chldbrdrclr, Child2.child2.chldbrdrwd, Child2.child2.chlddash, null);
-                            Child3.child3.getcolor(c, c, "Solid Color", 0, null, "", Child3.child3.chldbrdrclr, Child3.child3.chldbrdrwd, Child3.child3.chlddash, null);
-                        }
-                        if (side != "Front")
-                        {
-                            Child4.child4.getcolor(c, c, "Solid Color", 0, null, "", Child4.child4.chldbrdrclr, Child4.child4.chldbrdrwd, Child4.child4.chlddash, null);
-                        }
+                        Child2.child2.getcolor(c, c, "Solid Color", 0, null, "", Child2.child2.chldbrdrclr, Child2.child2.chldbrdrwd, Child2.child2.chlddash, null);
+                        Child3.child3.getcolor(c, c, "Solid Color", 0, null, "", Child3.child3.chldbrdrclr, Child3.child3.chldbrdrwd, Child3.child3.chlddash, null);
+                    }
+                    if (side != "Front")
+                    {
+                        Child4.child4.getcolor(c, c, "Solid Color", 0, null, "", Child4.child4.chldbrdrclr, Child4.child4.chldbrdrwd, Child4.child4.chlddash, null);
                     }
                     labelnamesize.showcard();
                 }

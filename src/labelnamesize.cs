@@ -74,6 +74,11 @@ namespace JalsaDex
         /// </summary>
         public static void newcard(decimal ht, decimal wd, string side)
         {
+            // A template previewed before Back leaves its elements on the sides.
+            Child1.child.Controls.Clear();
+            Child2.child2.Controls.Clear();
+            Child3.child3.Controls.Clear();
+            Child4.child4.Controls.Clear();
             MainForm.mainfrm.Change_Size((int)wd, (int)ht);
             foldtype.setsides(side);
         }

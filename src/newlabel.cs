@@ -74,11 +74,35 @@ namespace JalsaDex
                 Templates.temp.statusflag = false;
                 Templates.temp.ShowDialog();
             }
+            // Back in the dialogs above shows this form again, but under Mono the modal loop this
+            // handler runs in still ends (Close above): it is shown modally again after that loop.
+            if (Visible)
+            {
+                showagain();
+            }
             // Runs after whichever dialog returns, so tZoom always ends with a percent sign.
             if (MainForm.mainfrm.tZoom.Text.Contains("%") == false)
             {
                 MainForm.mainfrm.tZoom.Text = MainForm.mainfrm.tZoom.Text + "%";
             }
+        }
+
+        // Shows this form modally again as soon as its current modal loop has ended.
+        private void showagain()
+        {
+            Timer t = new Timer();
+            t.Interval = 10;
+            t.Tick += (s, e) =>
+            {
+                if (Modal)
+                {
+                    return;
+                }
+                t.Dispose();
+                Hide();
+                ShowDialog();
+            };
+            t.Start();
         }
 
         private void button4_Click(object sender, EventArgs e)
