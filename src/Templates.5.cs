@@ -294,12 +294,17 @@ namespace JalsaDex
 
 		/// <summary>
 		/// With statusflag set, all four pages are cleared and restored from the saved records, and
-		/// Child1 is shown in the main panel again; Select (DialogResult OK) keeps the new template.
-		/// Otherwise, the editor is reset to an empty, disabled state.
+		/// Child1 is shown in the main panel again. Otherwise, the editor is reset to an empty,
+		/// disabled state.
 		/// </summary>
 		private void Templates_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			if (this.statusflag && this.DialogResult != DialogResult.OK)
+			// Select and Customize closes the form with the chosen template on the card.
+			if (this._Load_from_Template)
+			{
+				return;
+			}
+			if (this.statusflag)
 			{
 				Child1.child.Controls.Clear();
 				Child2.child2.Controls.Clear();
