@@ -288,9 +288,9 @@ namespace JalsaDex
 
 		private void closeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// Closing asks for confirmation first. Only Yes closes the main form.
+			// Closing asks for confirmation first, then to save a changed design. Only Yes closes the main form.
 			DialogResult dialogResult = MessageBox.Show(this, "   Do you want to Exit?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-			if (dialogResult == DialogResult.Yes)
+			if (dialogResult == DialogResult.Yes && CloseDocument())
 			{
 				Close();
 			}
