@@ -369,6 +369,9 @@ namespace JalsaDex
 			// below starts from an unscrolled view.
 			MainForm.mainfrm.panel1.HorizontalScroll.Value = 0;
 			MainForm.mainfrm.panel1.VerticalScroll.Value = 0;
+			// The card pane and the barcode/signature panel give way to the element's pane.
+			MainForm.mainfrm.tabControl6.Visible = false;
+			MainForm.mainfrm.panel25.Visible = false;
 			if (selectcontrol.Name == "line")
 			{
 				MainForm.mainfrm.label6.Text = "Line Property";

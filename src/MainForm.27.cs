@@ -805,13 +805,17 @@ namespace JalsaDex
                         q.TranslateColors(1f, QColorMatrix11.MatrixOrder.MatrixOrderAppend);
                     }
                     Bitmap b = q.Adjust(new Bitmap(con._orignalimage), con.Gamma / 100f);
+                    // Each flip is a quarter turn back and a quarter turn with the flip: Mono's
+                    // libgdiplus leaves a plain RotateNoneFlipX/FlipY of this picture undone.
                     if (con.flipvertical)
                     {
-                        b.RotateFlip(RotateFlipType.RotateNoneFlipY);
+                        b.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                        b.RotateFlip(RotateFlipType.Rotate90FlipY);
                     }
                     if (con.fliphorizontal)
                     {
-                        b.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                        b.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                        b.RotateFlip(RotateFlipType.Rotate90FlipX);
                     }
                     con.img = b;
                 }

@@ -1125,6 +1125,80 @@ namespace JalsaDex.Controls
 			base.Location = new Point(0, 0);
 		}
 
+		// Mono gives each element a window of its own that hides the side's drawing below it (on
+		// Windows the side's WS_EX_COMPOSITED lets it show through). So there a transparent
+		// element shows its area of the side's drawing, drawn once per paint of the side.
+		private static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+
+		private static Control drawnside;
+
+		private static Bitmap sidepicture;
+
+		private static bool drawing;
+
+		private Control watchedside;
+
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if (!mono)
+			{
+				return;
+			}
+			if (watchedside != null)
+			{
+				watchedside.Paint -= side_Paint;
+			}
+			watchedside = Parent;
+			if (watchedside != null)
+			{
+				watchedside.Paint += side_Paint;
+			}
+		}
+
+		// The side painted, so its drawing may have changed: draw this element again from it.
+		private void side_Paint(object sender, PaintEventArgs e)
+		{
+			if (!drawing)
+			{
+				drawnside = null;
+				Invalidate();
+			}
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			if (!mono || Parent == null || BackColor != Color.Transparent)
+			{
+				return;
+			}
+			if (drawnside != Parent || sidepicture == null || sidepicture.Size != Parent.ClientSize)
+			{
+				if (sidepicture != null)
+				{
+					sidepicture.Dispose();
+				}
+				sidepicture = new Bitmap(Math.Max(1, Parent.ClientSize.Width), Math.Max(1, Parent.ClientSize.Height));
+				drawing = true;
+				try
+				{
+					using (Graphics g = Graphics.FromImage(sidepicture))
+					{
+						PaintEventArgs pe = new PaintEventArgs(g, new Rectangle(Point.Empty, sidepicture.Size));
+						InvokePaintBackground(Parent, pe);
+						InvokePaint(Parent, pe);
+					}
+				}
+				finally
+				{
+					drawing = false;
+				}
+				drawnside = Parent;
+			}
+			e.Graphics.DrawImage(sidepicture, ClientRectangle, Bounds, GraphicsUnit.Pixel);
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
