@@ -134,7 +134,16 @@ namespace BarcodeLib
                     g.DrawString(data, font, fore, labelRect, sf);
                 }
             }
-            bitmap.RotateFlip(RotateFlipType);
+            // libgdiplus (Mono) leaves a plain flip undone: a quarter turn back, then the turn with the flip.
+            if (RotateFlipType == RotateFlipType.RotateNoneFlipX || RotateFlipType == RotateFlipType.RotateNoneFlipY)
+            {
+                bitmap.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                bitmap.RotateFlip(RotateFlipType == RotateFlipType.RotateNoneFlipX ? RotateFlipType.Rotate90FlipX : RotateFlipType.Rotate90FlipY);
+            }
+            else
+            {
+                bitmap.RotateFlip(RotateFlipType);
+            }
             return bitmap;
         }
     }

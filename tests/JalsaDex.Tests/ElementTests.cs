@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,10 +22,18 @@ namespace JalsaDex.Tests
         static MouseEventArgs Mouse(int x, int y, int clicks = 1) => new MouseEventArgs(MouseButtons.Left, clicks, x, y, 0);
         static void Later(Form f, Action a) => f.BeginInvoke(a);
 
-        /// <summary>Runs action on a new four-sided light blue card, made by File > New, the blank format and Finish.</summary>
-        static System.Collections.Generic.List<string> OnNewCard(Action action, Func<Form, bool> handle = null)
+        /// <summary>A left-button drag through the given points of c, as the mouse raises it.</summary>
+        static void Drag(Control c, params int[] xy)
         {
-            var handled = new System.Collections.Generic.List<string>();
+            Raise(c, "MouseDown", Mouse(xy[0], xy[1]));
+            for (int i = 2; i < xy.Length; i += 2) Raise(c, "MouseMove", Mouse(xy[i], xy[i + 1]));
+            Raise(c, "MouseUp", Mouse(xy[xy.Length - 2], xy[xy.Length - 1]));
+        }
+
+        /// <summary>Runs action on a new four-sided light blue card, made by File > New, the blank format and Finish.</summary>
+        static List<string> OnNewCard(Action action, Func<Form, bool> handle = null)
+        {
+            var handled = new List<string>();
             var seen = Ui.Run(() =>
             {
                 M.Dirty = false;
@@ -116,7 +127,7 @@ namespace JalsaDex.Tests
         [InlineData("wordArtToolStripMenuItem_Click", "wordart", "WordArt Property", 3)]
         [InlineData("barcodeToolStripMenuItem_Click", "barcode", "Barcode Property", 5)]
         [InlineData("PenciltoolStripMenuItem2_Click", "sign", "Signature Property", 5)]
-        public void InsertMenuItemAddsItsElementOnFrontAndBackDrawnByTheSideAndSelectingShowsItsPane(string handler, string name, string title, int pane)
+        public void InsertItemAddsItsElementDrawnOnFrontAndBackAndClickShowsItsPane(string handler, string name, string title, int pane)
         {
             var seen = OnNewCard(() =>
             {
@@ -142,7 +153,7 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
-        public void ToolButtonsAndTheShapeGalleryAddTheElementTheirCaptionNames()
+        public void ToolButtonsAndShapeGalleryAddTheElementTheirCaptionNames()
         {
             var buttons = new[] {
                 ("toolStripButton5_Click", "TextLabel"), ("toolStripButton10_Click", "wordart"), ("toolStripButton9_Click", "barcode"),
@@ -160,7 +171,7 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
-        public void PickBoxMovesAndResizesTheSelectedElementAndRecordsEachStep()
+        public void PickBoxMovesAndResizesTheSelectedElement()
         {
             var seen = OnNewCard(() =>
             {
@@ -169,15 +180,11 @@ namespace JalsaDex.Tests
                 Select(c);
                 Rectangle start = c.Bounds;
                 int records = Child3.child3.temp2.Count;
-                Raise(c, "MouseDown", Mouse(10, 10));
-                Raise(c, "MouseMove", Mouse(40, 30));
-                Raise(c, "MouseUp", Mouse(40, 30));
+                Drag(c, 10, 10, 40, 30);
                 Assert.Equal(new Point(start.X + 30, start.Y + 20), c.Location);
                 UserControl2 corner = Ui.Field<UserControl2[]>(PickBox.picbox, "lbl")[4];
                 Assert.True(corner.Visible);
-                Raise(corner, "MouseDown", Mouse(0, 0));
-                Raise(corner, "MouseMove", Mouse(25, 15));
-                Raise(corner, "MouseUp", Mouse(25, 15));
+                Drag(corner, 0, 0, 25, 15);
                 Assert.Equal(new Rectangle(start.X + 30, start.Y + 20, start.Width + 25, start.Height + 15), c.Bounds);
                 Assert.Equal(records + 2, Child3.child3.temp2.Count);
             });
@@ -202,7 +209,7 @@ namespace JalsaDex.Tests
             return true;
         };
 
-        static string Picture(string name, int w, int h, System.Drawing.Imaging.ImageFormat format)
+        static string Picture(string name, int w, int h, ImageFormat format)
         {
             string path = Path.Combine(Path.GetTempPath(), "i5_" + name);
             using (var b = new Bitmap(w, h))
@@ -216,7 +223,7 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
-        public void LinePaneWritesWidthDashDirectionCapsAndColourBackToTheLine()
+        public void LinePaneWritesBackToTheLine()
         {
             UserControl2 line = null;
             var seen = OnNewCard(() =>
@@ -234,17 +241,12 @@ namespace JalsaDex.Tests
                 Assert.True(Dark(b.Clone(new Rectangle(line.Left + 12, line.Top + 20, 7, line.Height - 40), b.PixelFormat)) > 0, "vertical line drawn");
             }, Colour(Color.DarkGreen));
             Assert.Empty(seen);
-            Assert.Equal(6, line.Borderwidth);
-            Assert.Equal(System.Drawing.Drawing2D.DashStyle.Dash, line.Dashstyle);
-            Assert.Equal("Vertical", line.linedirection);
-            Assert.Equal(30, line.Width);
-            Assert.Equal(System.Drawing.Drawing2D.LineCap.ArrowAnchor, line.startcap);
-            Assert.Equal(System.Drawing.Drawing2D.LineCap.Triangle, line.endcap);
-            Assert.Equal(Color.DarkGreen.ToArgb(), line.linecolor.ToArgb());
+            Assert.Equal(new object[] { 6, DashStyle.Dash, "Vertical", 30, LineCap.ArrowAnchor, LineCap.Triangle, Color.DarkGreen.ToArgb() },
+                new object[] { line.Borderwidth, line.Dashstyle, line.linedirection, line.Width, line.startcap, line.endcap, line.linecolor.ToArgb() });
         }
 
         [Fact]
-        public void TextPaneWritesTextFontColoursBorderRotationAlignmentAndSizingBackToTheText()
+        public void TextPaneWritesBackToTheText()
         {
             UserControl2 text = null;
             var seen = OnNewCard(() =>
@@ -282,14 +284,8 @@ namespace JalsaDex.Tests
                 return true;
             });
             Assert.Empty(seen);
-            Assert.Equal("Right", text.stringalign);
-            Assert.Equal("Gradient Color :", text.Forcolorstyle);
-            Assert.Equal(Color.Navy.ToArgb(), text.forcolor1.ToArgb());
-            Assert.Equal("Solid Brush", text.Backcolorstyle);
-            Assert.Equal(30, text.RotationAngle1);
-            Assert.True(text._bordercheck);
-            Assert.Equal(System.Drawing.Drawing2D.DashStyle.Dot, text.borderstyle);
-            Assert.Equal(3, text.borderwidth);
+            Assert.Equal(new object[] { "Right", "Gradient Color :", Color.Navy.ToArgb(), "Solid Brush", 30, true, DashStyle.Dot, 3 },
+                new object[] { text.stringalign, text.Forcolorstyle, text.forcolor1.ToArgb(), text.Backcolorstyle, text.RotationAngle1, text._bordercheck, text.borderstyle, text.borderwidth });
         }
 
         [Fact]
@@ -309,10 +305,10 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
-        public void ShapePaneWritesFillHatchImageTransparencyRotationBorderAndAnglesBackToTheShape()
+        public void ShapePaneWritesBackToTheShape()
         {
             UserControl2 rect = null, arc = null, art = null, filled = null;
-            string file = Picture("fill.png", 60, 40, System.Drawing.Imaging.ImageFormat.Png);
+            string file = Picture("fill.png", 60, 40, ImageFormat.Png);
             var seen = OnNewCard(() =>
             {
                 Side("toolStripButton_In_Rite");
@@ -341,23 +337,17 @@ namespace JalsaDex.Tests
             }, f => OpenFile(file)(f) || Colour(Color.Purple)(f));
             File.Delete(file);
             Assert.Empty(seen);
-            Assert.Equal("Fill Style :", rect.hatchstyle);
-            Assert.Equal(System.Drawing.Drawing2D.HatchStyle.DiagonalCross, rect.Hatch);
-            Assert.Equal(Color.Purple.ToArgb(), rect.color1.ToArgb());
-            Assert.Equal(new[] { 128, 45, 5 }, new[] { rect.transparency, rect.rotate, rect.Borderwidth });
-            Assert.True(rect.toolbordercheck);
-            Assert.Equal(System.Drawing.Drawing2D.DashStyle.Dot, rect.Dashstyle);
-            Assert.Equal(new[] { 90, 180 }, new[] { arc.arcstartangle, arc.arcsweepangle });
-            Assert.Equal("Joy", art.Wordtext);
-            Assert.Equal(new[] { "Image :", file }, new[] { filled.hatchstyle, filled.imgpath });
-            Assert.NotNull(filled.img);
+            Assert.Equal(new object[] { "Fill Style :", HatchStyle.DiagonalCross, Color.Purple.ToArgb(), 128, 45, true, 5, DashStyle.Dot },
+                new object[] { rect.hatchstyle, rect.Hatch, rect.color1.ToArgb(), rect.transparency, rect.rotate, rect.toolbordercheck, rect.Borderwidth, rect.Dashstyle });
+            Assert.Equal(new object[] { 90, 180, "Joy", "Image :", file, true },
+                new object[] { arc.arcstartangle, arc.arcsweepangle, art.Wordtext, filled.hatchstyle, filled.imgpath, filled.img != null });
         }
 
         [Fact]
         public void ImageFromFileAddsAPictureAndRefusesOneOverOneMegabyte()
         {
-            string small = Picture("small.png", 60, 40, System.Drawing.Imaging.ImageFormat.Png);
-            string big = Picture("big.bmp", 800, 600, System.Drawing.Imaging.ImageFormat.Bmp);
+            string small = Picture("small.png", 60, 40, ImageFormat.Png);
+            string big = Picture("big.bmp", 800, 600, ImageFormat.Bmp);
             string file = small;
             var seen = OnNewCard(() =>
             {
@@ -380,7 +370,7 @@ namespace JalsaDex.Tests
         [Fact]
         public void PicturePaneAdjustsBrightnessGrayFlipAndBorder()
         {
-            string file = Picture("pane.png", 60, 40, System.Drawing.Imaging.ImageFormat.Png);
+            string file = Picture("pane.png", 60, 40, ImageFormat.Png);
             UserControl2 pic = null;
             var seen = OnNewCard(() =>
             {
@@ -445,15 +435,20 @@ namespace JalsaDex.Tests
                 t.cbEncodeType.SelectedItem = "Code 128";
                 t.txtData.Text = "JALSA-5";
                 t.cbLabelLocation.SelectedItem = "TopLeft";
-                t.cbRotateFlip.SelectedItem = "Rotate90FlipNone";
+                t.cbRotateFlip.SelectedItem = "RotateNoneFlipY";
                 t.numHeight.Value = 25;
                 Later(f, () => Ui.Call(t, "btnOK_Click", t, EventArgs.Empty));
                 return true;
             });
             Assert.Empty(seen);
-            Assert.Equal(new[] { "Code 128", "JALSA-5", "TopLeft", "Rotate90FlipNone" }, new[] { bar.barencode, bar.text, bar.barlblloc, bar.barrotate });
-            Assert.True(bar.img.Height > bar.img.Width, "turned");
+            Assert.Equal(new[] { "Code 128", "JALSA-5", "TopLeft", "RotateNoneFlipY" }, new[] { bar.barencode, bar.text, bar.barlblloc, bar.barrotate });
             Assert.True(Dark(bar.img) > 500, "bars");
+            var plain = new Bitmap(new BarcodeLib.Barcode { IncludeLabel = true, LabelFont = bar.tfont, LabelPosition = BarcodeLib.LabelPositions.TOPLEFT }
+                .Encode(BarcodeLib.TYPE.CODE128, "JALSA-5", Color.Black, Color.White, bar.img.Width, bar.img.Height));
+            var flipped = new Bitmap(bar.img);
+            flipped.RotateFlip(RotateFlipType.Rotate270FlipNone);
+            flipped.RotateFlip(RotateFlipType.Rotate90FlipY);
+            Assert.Equal(0, Changed(plain, flipped, new Rectangle(0, 0, plain.Width, plain.Height)));
             Assert.Equal(new Size(size.Width, size.Height / 2), bar.Size);
         }
 
@@ -508,11 +503,7 @@ namespace JalsaDex.Tests
                     Ui.Call(f, "button3_Click", f, EventArgs.Empty);
                     Ui.Call(f, "button1_Click", f, EventArgs.Empty);
                     Ui.Field<NumericUpDown>(f, "numericUpDown1").Value = 5;
-                    Control pad = Ui.Field<PictureBox>(f, "pictureBox1");
-                    Raise(pad, "MouseDown", Mouse(20, 20));
-                    Raise(pad, "MouseMove", Mouse(120, 60));
-                    Raise(pad, "MouseMove", Mouse(200, 30));
-                    Raise(pad, "MouseUp", Mouse(200, 30));
+                    Drag(Ui.Field<PictureBox>(f, "pictureBox1"), 20, 20, 120, 60, 200, 30);
                     Ui.Call(f, "button3_Click", f, EventArgs.Empty);
                 });
                 return true;
@@ -561,7 +552,7 @@ namespace JalsaDex.Tests
         [Fact]
         public void MessageTemplateAddsTheChosenMessageAsATextOnFrontAndInsideRight()
         {
-            var added = new System.Collections.Generic.List<UserControl2>();
+            var added = new List<UserControl2>();
             var seen = OnNewCard(() =>
             {
                 foreach (string side in new[] { "toolStripButton_Front", "toolStripButton_In_Rite" })
