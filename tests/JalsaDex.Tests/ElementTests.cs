@@ -388,7 +388,7 @@ namespace JalsaDex.Tests
             Color left = b.GetPixel(2, b.Height / 2), right = b.GetPixel(b.Width - 3, b.Height / 2);
             Assert.True(left.R == left.G && left.G == left.B, "gray");
             Assert.True(right.GetBrightness() < left.GetBrightness(), "flipped: the dark half is now on the right");
-            Assert.True(right.R > 0x8B * 0.3, "brighter");
+            Assert.True(right.R > 60, "brighter than dark red made gray (about 42)");
             Assert.Equal(new[] { 40, 4 }, new[] { pic.Brightness, pic.Borderwidth1 });
             Assert.True(pic.Picturebordercheck && pic.gray && pic.fliphorizontal);
         }
