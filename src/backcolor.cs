@@ -153,7 +153,8 @@ namespace JalsaDex
             try
             {
                 string side = foldtype.foldtypefrm.cardside();
-                labelnamesize.newcard(labelnamesize.lblsizefrm.deciheight, labelnamesize.lblsizefrm.deciwidth, side);
+                // The size entered in the first step: deciheight/deciwidth give the card in use once one exists.
+                labelnamesize.newcard(labelnamesize.lblsizefrm.numericUpDown1.Value, labelnamesize.lblsizefrm.numericUpDown2.Value, side);
                 applyback(side);
                 labelnamesize.showcard();
             }

@@ -268,20 +268,25 @@ namespace JalsaDex.Tests
                     Ui.Call(M, "saveDesignLogAsToolStripMenuItem_Click", M, EventArgs.Empty);
                     template = Texts(Child1.child);
                     Add("Star", Child1.child);
-                    mine = Texts(Child1.child);
-
-                    Ui.Call(M, "toolStripButton15_Click", M, EventArgs.Empty);
-                    Assert.Equal(mine, Texts(Child1.child));
 
                     select = true;
                     Ui.Call(M, "toolStripButton15_Click", M, EventArgs.Empty);
                     Assert.False(Templates.temp.Visible);
                     Assert.Equal(template, Texts(Child1.child));
+
+                    Add("Star", Child1.child);
+                    mine = Texts(Child1.child);
+                    select = false;
+                    Ui.Call(M, "toolStripButton15_Click", M, EventArgs.Empty);
+                    Assert.Equal(mine, Texts(Child1.child));
                 }, f =>
                 {
                     if (!(f is Templates t)) { answer = "No"; bool done = Dialogs(f); answer = null; return done; }
                     When(() => t.label4.Text != "", () =>
                     {
+                        // Show Original Template: the template's own texts, not the first text style of
+                        // its category (shipped templates are there too); Cancel sets it back.
+                        Ui.Field<CheckBox>(t, "checkBox_N_Category_Consider").Checked = select;
                         if (!select) { Ui.Call(t, "button2_Click", t, EventArgs.Empty); return; }
                         int i = Ui.Field<ListBox>(t, "listBox_ALL_PATH").Items.Cast<string>().ToList().FindIndex(p => p.EndsWith("i7_template.wdr"));
                         Ui.Call(t, "buttonAdd_Click", Ui.Field<PictureBox[]>(t, "pic")[i], EventArgs.Empty);

@@ -85,6 +85,9 @@ namespace JalsaDex.Tests
             Exception failure = null;
             MainForm.mainfrm.Invoke(new Action(() =>
             {
+                // A modal window an earlier failed step left open is closed first: this test starts without it.
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    f.Close();
                 var handled = new HashSet<Form>();
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
