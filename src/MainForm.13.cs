@@ -723,6 +723,8 @@ namespace JalsaDex
             // the whole dialog. Any exception is reported to the user instead of propagating.
             try
             {
+                // As before a save: the selection handles are no elements, and the print layout walks the side's elements.
+                PickBox.picbox.Remove();
                 Normalize_Panel();
 
                 // This is 96 / 25.4, the number of pixels per millimetre at 96 pixels per inch.

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -186,6 +187,28 @@ namespace JalsaDex.Tests
             // 20 x 20 mm: 7 x 12 = 84 cards a page, so 500 cards take 6 pages (600 would take 8).
             NewCard(1, 20, 20);
             Assert.Equal(6, PreviewPages("600"));
+        }
+
+        [Fact]
+        public void PrintGivesOneCardPerRowOfASeriesBoundInTheTextPane()
+        {
+            string series = Path.Combine(Application.StartupPath, "dataset", "i8rows");
+            File.WriteAllLines(series, new[] { "Asha", "Ravi", "Meera" });
+            try
+            {
+                NewCard(1, 50, 60);
+                MainForm m = MainForm.mainfrm;
+                Ui.Run(() =>
+                {
+                    Ui.Call(m, "toolStripButton5_Click", m, EventArgs.Empty);
+                    Child1.child.click(Child1.child.Controls.OfType<JalsaDex.Controls.TextLabel>().Last(), new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                    m.comboBox9.SelectedItem = "Series";
+                    m.comboBox8.SelectedItem = "i8rows";
+                });
+                PreviewPages("1");
+                Assert.Equal(3, Printing.DocumentPrintEngine.doc.Count);
+            }
+            finally { File.Delete(series); }
         }
 
         [Fact]
