@@ -96,6 +96,8 @@ namespace JalsaDex
 
                         if (q == 1)
                         {
+                            // The fold is not saved; as the template route does, the side count gives it.
+                            Child1.child.cardside = "Front";
                             toolStripButton_Front.Enabled = true;
                             toolStripButton_In_Left.Enabled = false;
                             toolStripButton_In_Rite.Enabled = false;
@@ -108,6 +110,7 @@ namespace JalsaDex
                         }
                         if (q == 2)
                         {
+                            Child1.child.cardside = "HalfTop";
                             toolStripButton_Front.Enabled = true;
                             toolStripButton_In_Left.Enabled = false;
                             toolStripButton_In_Rite.Enabled = false;
@@ -119,6 +122,7 @@ namespace JalsaDex
                         }
                         if (q == 4)
                         {
+                            Child1.child.cardside = "QuaterTop";
                             toolStripButton_Front.Enabled = true;
                             toolStripButton_In_Left.Enabled = true;
                             toolStripButton_In_Rite.Enabled = true;

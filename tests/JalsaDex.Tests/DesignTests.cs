@@ -152,8 +152,10 @@ namespace JalsaDex.Tests
                     Ui.Call(M, "saveDesignLogAsToolStripMenuItem_Click", M, EventArgs.Empty);
                     // The program started with the design as its argument.
                     Program.argumnt = f1;
+                    Child1.child.cardside = "Front";     // as a fresh start has it
                     Ui.Call(M, "MainForm_Shown", M, EventArgs.Empty);
                     Assert.Equal("", Program.argumnt);
+                    Assert.Equal(Card_Orientation.HalfTop, M.Get_MyCard_Orientation());
                     Assert.Equal(f1, M.savefile2);
                     Assert.Equal(front, Texts(Child1.child));
                     Assert.Equal(back, Texts(Child4.child4));
