@@ -203,8 +203,8 @@ namespace JalsaDex.Tests
         /// <summary>Answers Mono's open-file dialog: types the file name and presses Open.</summary>
         static Func<Form, bool> OpenFile(string path) => f =>
         {
-            if (f.Text != "Open") return false;
-            f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
+            if (f.Text != "Open" || f.GetType().Name != "DialogForm") return false;
+            f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*.")).Text = path;
             Later(f, () => f.Controls.OfType<Button>().First(c => c.Text == "Open").PerformClick());
             return true;
         };

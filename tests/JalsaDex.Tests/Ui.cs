@@ -38,6 +38,8 @@ namespace JalsaDex.Tests
             starting = true;
             // The program reads its folders beside its exe (Application.StartupPath), which under
             // dotnet test is the test host's folder: link them there to this test build's copies.
+            // Mono's file dialogs start in the user's Desktop folder and refuse to open a file while it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             string bin = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
             foreach (string name in new[] { "Backgrounds", "Library", "Templates", "Formats", "dataset" })
             {
