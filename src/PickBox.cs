@@ -116,9 +116,6 @@ namespace JalsaDex
             ctl.MouseClick += new MouseEventHandler(this.SelectControl);
 
         }
-
-        /* Callers that hold the element as a Control (MainForm.24) */
-        public void WireControl(Control ctl) => WireControl((UserControl2)ctl);
         /* Select a new control */
 
         private void SelectControl(object sender, MouseEventArgs e)
