@@ -3797,7 +3797,7 @@ namespace JalsaDex
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
-
+            base.OnPaint(e);
             Graphics g = e.Graphics;
             Brush b = new SolidBrush(Color.White);
             GraphicsPath p = new GraphicsPath();

@@ -154,6 +154,28 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void TextEditedOnInsideLeftShowsWithoutASideSwitch()
+        {
+            NewCard();
+            Ui.Run(() =>
+            {
+                Click("toolStripButton65_Click");
+                Click("textToolStripMenuItem_Click");
+                UserControl2 t = Elements(Child2.child2).Single();
+                Mouse(t, "MouseClick", 5, 5);
+                // The text shows as the element's own window paints it (under Mono: its part of the side's drawing).
+                Func<int> dark = () =>
+                {
+                    for (DateTime until = DateTime.Now.AddSeconds(1); DateTime.Now < until; System.Threading.Thread.Sleep(10)) Application.DoEvents();
+                    return Count(Shot(t), c => c.R < 128);
+                };
+                int before = dark();
+                M.textBox5.Text = "WWWW";
+                Assert.NotEqual(before, dark());
+            });
+        }
+
+        [Fact]
         public void CutAt100PasteAt200IsScaled()
         {
             NewCard();
