@@ -278,6 +278,8 @@ namespace JalsaDex
                 panel1.Controls.Clear();
                 side.Show();
                 panel1.Controls.Add(side);
+                // The zoom commands set the side's zoom and re-show it here to take that size.
+                if (side is Child3) ((Child3)side).CenterDrawingArea(1.0); else Child1.child.CenterDrawingArea(1.0);
                 panel1.Controls.Add(hRuler1);
                 panel1.Controls.Add(hRuler2);
                 MyActiveSide = which;
@@ -1260,6 +1262,7 @@ namespace JalsaDex
                     hRuler1.RulerMargin = side.Left + hRuler2.Width;
                     hRuler2.RulerMargin = side.Top;
                     side.Invalidate();
+                    Dirty = true;
                 }
                 panel1.PerformLayout();
             }

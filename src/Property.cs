@@ -19,7 +19,7 @@ namespace JalsaDex
             InitializeComponent();
         }
 
-        // OK: a changed size is applied to all sides (Change_Size).
+        // OK: a changed size is applied to all sides (Change_Size), which marks an open design changed.
         private void button1_Click(object sender, EventArgs e)
         {
             if (!labelnamesize.checksize(this, numericUpDown1, numericUpDown2))
@@ -31,7 +31,6 @@ namespace JalsaDex
                 if (numericUpDown1.Value != labelnamesize.lblsizefrm.deciheight || numericUpDown2.Value != labelnamesize.lblsizefrm.deciwidth)
                 {
                     MainForm.mainfrm.Change_Size((int)numericUpDown2.Value, (int)numericUpDown1.Value);
-                    MainForm.mainfrm.Dirty = true;
                     MainForm.mainfrm.panel1.Invalidate(true);
                 }
             }

@@ -306,6 +306,28 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void ZoomAfterCardSizeResizesTheCard()
+        {
+            NewCard();
+            Ui.Run(() => Click("toolStripButton14_Click"), f =>
+            {
+                if (!(f is Property p)) return false;
+                p.BeginInvoke(new Action(() => { p.numericUpDown1.Value = 140; p.numericUpDown2.Value = 90; Ui.Call(p, "button1_Click", null, EventArgs.Empty); }));
+                return true;
+            });
+            Ui.Run(() =>
+            {
+                Click("Actual_Click");
+                Assert.Equal(new Size(340, 529), Child1.child.Size);
+                M.tZoom.Text = "150";
+                Ui.Call(M, "tZoom_KeyDown", M.tZoom, new KeyEventArgs(Keys.Return));
+                Click("zoomoutcon_Click");   // 75 %, not in the zoom box's list
+                Assert.Equal("75%", M.tZoom.Text);
+                Assert.Equal(new Size(255, 397), Child1.child.Size);
+            });
+        }
+
+        [Fact]
         public void ZoomOutsideTheLimitsIsRefused()
         {
             NewCard();

@@ -262,6 +262,15 @@ namespace JalsaDex.Tests
             });
             Assert.False(M.panel1.Visible || M.toolStripButton_Front.Enabled);
             Assert.True(M.Enabled);
+            // Card Size with no design open marks no design changed.
+            Ui.Run(() => Ui.Call(M, "toolStripButton14_Click", M, EventArgs.Empty), f =>
+            {
+                if (!(f is Property p)) return false;
+                p.numericUpDown1.Value = 130;
+                Press(f, "button1_Click");
+                return true;
+            });
+            Assert.False(M.Dirty);
         }
     }
 }
