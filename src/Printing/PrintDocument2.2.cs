@@ -66,6 +66,8 @@ namespace JalsaDex.Printing
 
                     int index = 0;
 
+                    // Mono hands every page the same Graphics: the scale starts again from none on each page.
+                    e.Graphics.ResetTransform();
                     e.Graphics.ScaleTransform(1.0416666f, 1.0416666f);
 
                     datasetcount.Clear();
@@ -2432,6 +2434,8 @@ namespace JalsaDex.Printing
 
                     int index = 0;
 
+                    // Mono hands every page the same Graphics: the scale starts again from none on each page.
+                    e.Graphics.ResetTransform();
                     e.Graphics.ScaleTransform(1.0416666f, 1.0416666f);
 
                     datasetcount.Clear();

@@ -263,7 +263,10 @@ namespace JalsaDex.Printing
                 printDocument.DefaultPageSettings = PrintEngine.Format.PageSettings;
 
                 ppd.Document = printDocument;
+                // The preview puts its own print controller on the document; Print gets the old one back.
+                PrintController controller = printDocument.PrintController;
                 ppd.ShowDialog();
+                printDocument.PrintController = controller;
                 ppd.Dispose();
             }
             catch (Exception ex)

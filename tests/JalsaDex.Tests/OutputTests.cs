@@ -211,6 +211,59 @@ namespace JalsaDex.Tests
             finally { File.Delete(series); }
         }
 
+        /// <summary>
+        /// Print button, 3 cards of 4 sides (2 a page), then preview if asked, then Print in the same dialog;
+        /// "Label size is out of range" answered Yes. Returns the scale each page ends with as Print draws it.
+        /// </summary>
+        System.Collections.Generic.List<float> Print(bool preview)
+        {
+            cups.Start();
+            NewCard(4, 50, 60);
+            var scales = new System.Collections.Generic.List<float>();
+            Ui.Run(() => Ui.Call(MainForm.mainfrm, "Print_Click", MainForm.mainfrm, EventArgs.Empty), f =>
+            {
+                if (f is Printing.PrintDocument2 p)
+                {
+                    Ui.Field<PrintDocument>(p, "printDocument").PrintPage += (o, e) => scales.Add(e.Graphics.Transform.Elements[0]);
+                    Ui.Field<TextBox>(p, "textBox10").Text = "3";
+                    Action print = () => { scales.Clear(); Ui.Call(p, "buttonPrint_Click", p, EventArgs.Empty); p.Close(); };
+                    if (preview) Press(p, "button2_Click", print);
+                    else p.BeginInvoke(print);
+                }
+                else if (f is PrintPreviewDialog d)
+                {
+                    var t = new Timer { Interval = 1000 };
+                    t.Tick += (o, e) => { t.Dispose(); d.Close(); };
+                    t.Start();
+                }
+                else
+                {
+                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                    yes?.PerformClick();
+                    return yes != null;
+                }
+                return true;
+            });
+            return scales;
+        }
+
+        [Fact]
+        public void PrintAfterPreviewPrintsAJobWithEveryPage()
+        {
+            cups.Start();
+            string[] jobs = cups.Jobs;
+            Print(true);
+            for (int i = 0; i < 50 && cups.Jobs.Length == jobs.Length; i++) System.Threading.Thread.Sleep(200);
+            string job = Assert.Single(cups.Jobs.Except(jobs));
+            Assert.Equal(2, File.ReadAllLines(job).Count(l => l.StartsWith("%%Page:")));
+        }
+
+        [Fact]
+        public void EveryPrintedPageHasTheCardAtTheScaleOfTheFirst()
+        {
+            Assert.Equal(new[] { 1.0416666f, 1.0416666f }, Print(false));
+        }
+
         [Fact]
         public void SendMailIsBlockedInDemoMode()
         {
@@ -293,12 +346,14 @@ namespace JalsaDex.Tests
         /// <summary>
         /// Under Mono a preview needs an installed printer (PrinterSettings.IsValid). Start runs a
         /// CUPS scheduler of the tests' own, in a temporary folder with one raw queue that writes to
-        /// /dev/null, and points libcups at it; nothing is printed.
+        /// /dev/null, and points libcups at it; the jobs' files stay in its spool folder.
         /// </summary>
         public sealed class Cups : IDisposable
         {
             readonly string dir = Path.Combine(Path.GetTempPath(), "i8-cups-" + Process.GetCurrentProcess().Id);
             Process cupsd;
+
+            public string[] Jobs => Directory.GetFiles(Path.Combine(dir, "spool"), "d*");
 
             public void Start()
             {
