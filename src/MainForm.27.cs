@@ -613,7 +613,8 @@ namespace JalsaDex
             setnum(numericUpDown10, con.RotationAngle1);
             checkBox8.Checked = con._bordercheck;
             selectitem(comboBox10, con.Borderstyle1.ToString());
-            textBox13.BackColor = con.Bordercolor1;
+            // Undo gives an element without border a transparent border colour, which a text box cannot show.
+            textBox13.BackColor = con.Bordercolor1.A == 255 ? con.Bordercolor1 : Color.Black;
             setnum(numericUpDown11, con.borderwidth);
             comboBox10.Enabled = checkBox8.Checked;
             button20.Enabled = checkBox8.Checked;
@@ -637,7 +638,7 @@ namespace JalsaDex
             checkBox6.Checked = con.flipvertical;
             checkBox7.Checked = con.fliphorizontal;
             checkBox9.Checked = con.Picturebordercheck;
-            textBox3.BackColor = con.Bordercolor1;
+            textBox3.BackColor = con.Bordercolor1.A == 255 ? con.Bordercolor1 : Color.Black;
             setnum(numericUpDown6, con.Borderwidth1);
             effectchngeflag = true;
         }

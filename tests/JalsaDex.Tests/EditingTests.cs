@@ -176,6 +176,33 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void TextSelectedAfterAnotherElementIsCutAndDeletedAtTheFirstTry()
+        {
+            NewCard();
+            var seen = Ui.Run(() =>
+            {
+                foreach (string cut in new[] { "cutcon_Click", "deletecon_Click" })
+                {
+                    Click("textToolStripMenuItem_Click");
+                    UserControl2 t = Elements(Child1.child).Last(c => c.Name == "TextLabel");
+                    Mouse(t, "MouseClick", 5, 5);
+                    M.textBox5.Text = "Anna";
+                    Mouse(t, "MouseDown", 5, 5);
+                    Mouse(t, "MouseMove", 5, 105);
+                    Mouse(t, "MouseUp", 5, 105);
+                    Click("undo_Click");   // the text comes back without border, its border colour transparent
+                    t = Elements(Child1.child).Single(c => c.Name == "TextLabel");
+                    UserControl2 r = AddRectangle(Child1.child);
+                    Mouse(t, "MouseClick", 5, 5);
+                    Click(cut);
+                    Assert.Equal(new[] { r }, Elements(Child1.child));
+                    Child1.child.Controls.Remove(r);
+                }
+            });
+            Assert.Empty(seen);
+        }
+
+        [Fact]
         public void CutAt100PasteAt200IsScaled()
         {
             NewCard();
