@@ -279,7 +279,14 @@ namespace JalsaDex
                 side.Show();
                 panel1.Controls.Add(side);
                 // The zoom commands set the side's zoom and re-show it here to take that size.
-                if (side is Child3) ((Child3)side).CenterDrawingArea(1.0); else Child1.child.CenterDrawingArea(1.0);
+                if (side is Child3)
+                {
+                    ((Child3)side).CenterDrawingArea(1.0);
+                }
+                else
+                {
+                    Child1.child.CenterDrawingArea(1.0);
+                }
                 panel1.Controls.Add(hRuler1);
                 panel1.Controls.Add(hRuler2);
                 MyActiveSide = which;
