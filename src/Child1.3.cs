@@ -649,9 +649,9 @@ namespace JalsaDex
                             {
                                 manualuc.text = "Table No " + tableno;
                                 tablenumber = tableno;
-                                var size = graphics.MeasureString(tableno, manualuc.textfont);
+                                var size = graphics.MeasureString(manualuc.text, manualuc.textfont);
                                 var width = size.Width;
-                                var height = graphics.MeasureString(tableno, manualuc.textfont).Height;
+                                var height = graphics.MeasureString(manualuc.text, manualuc.textfont).Height;
 
                                 if (birthdayinvite.brdyinvite.checkBox1.Checked)
                                 {
