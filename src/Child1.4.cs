@@ -65,7 +65,7 @@ namespace JalsaDex
                     t._bordercheck = true;
 
                     // On shape creation controls have unique Hash ID on Card
-                    id = this.GetHashCode(); // use it as identification in layers
+                    id = t.GetHashCode(); // use it as identification in layers
                     t.ID = id;
                     // f is handed to Classinputstore with the value 1 in every branch.
                     int f = 1;
@@ -767,9 +767,9 @@ namespace JalsaDex
                 if (retshape == "Signature")
                 {
                     sign re = new sign();
-                    // Signature takes its ID from this panel's hash code rather than from the new
-                    // control.
-                    id = this.GetHashCode(); // use it as identification in layers
+                    // Signature takes its ID from the new control's hash code, like the other
+                    // shapes.
+                    id = re.GetHashCode(); // use it as identification in layers
                     re.ID = id;
                     int f = 1;
                     re.shadowcheck = false;
