@@ -542,8 +542,8 @@ namespace JalsaDex
                             // The shadow offset comes from dupshdw1 and dupshdw2. Both must
                             // convert to Int32, or the exception cancels the rest of the drawing.
                             Rectangle r11 = new Rectangle(r1.Location.X + Convert.ToInt32(uc_.dupshdw1), r1.Location.Y + Convert.ToInt32(uc_.dupshdw2), r1.Width, r1.Height);
-                            // p is not reset first, so the shadow path still holds the main glyphs
-                            // as well as the offset copy.
+                            // p is reset first, so the shadow path holds only the offset copy.
+                            p.Reset();
                             p.AddString(uc_.Wingfonttext, drawfont.FontFamily, (int)drawfont.Style, (int)drawfont.Size, r11, format);
                             graphics.FillPath(LGB, p);
                             if (uc_.toolbordercheck)
@@ -680,11 +680,11 @@ namespace JalsaDex
                     p = null;
                 }
                 // The list is emptied so the next paint does not draw objects twice. An exception
-                // skips this line.
+                // skips this line, so the catch below empties it instead.
                 mainlist.Clear();
                 #endregion
             }
-            catch (Exception) { }
+            catch (Exception) { mainlist.Clear(); }
             if (borderflag == true)
             {
                 // The transform and clip are set again because the object drawing may have reset
