@@ -102,7 +102,8 @@ namespace JalsaDex
 
         /// <summary>
         /// The disc values: the std pair and the min pair are the radius and diameter of the inner
-        /// circle at 100% zoom. The paint code reads only the min pair.
+        /// circle at 100% zoom. The paint code reads the std pair for the standard size and the
+        /// min pair for the mini size.
         /// </summary>
         public int stddisc1 = 40;
         public int stddisc2 = 80;
@@ -3837,13 +3838,13 @@ namespace JalsaDex
                 }
                 if (gtshpe == "Standard Size (120 * 120)")
                 {
-                    // The disc sizes place a centred circle of diameter mindisc2 inside the outer
-                    // ellipse. mindisc1 is its radius.
-                    int x = (this.Width / 2) - mindisc1;
-                    int y = (this.Height / 2) - mindisc1;
-                    // With the default radius of 60 and diameter of 120, a 400x400 canvas gets an
-                    // inner circle from (140,140) to (260,260).
-                    p.AddEllipse(x, y, mindisc2, mindisc2);
+                    // The disc sizes place a centred circle of diameter stddisc2 inside the outer
+                    // ellipse. stddisc1 is its radius.
+                    int x = (this.Width / 2) - stddisc1;
+                    int y = (this.Height / 2) - stddisc1;
+                    // With the default radius of 40 and diameter of 80, a 400x400 canvas gets an
+                    // inner circle from (160,160) to (240,240).
+                    p.AddEllipse(x, y, stddisc2, stddisc2);
                     // Both ellipses are added to one path. The default alternate fill mode then
                     // makes the inner disc a hole in the clip and region.
                     p.AddEllipse(rect);
@@ -3852,8 +3853,6 @@ namespace JalsaDex
                 {
                     int x = (this.Width / 2) - mindisc1;
                     int y = (this.Height / 2) - mindisc1;
-                    // The mini size also uses the mindisc values, the same as the standard size.
-                    // stddisc1 and stddisc2 are not read here.
                     p.AddEllipse(x, y, mindisc2, mindisc2);
                     p.AddEllipse(rect);
                 }
@@ -3867,8 +3866,10 @@ namespace JalsaDex
                 Region region = new Region(p);
                 if (gtshpe == "Standard Size (120 * 120)" || gtshpe == "Mini Size (80 * 80)")
                 {
+                    int radius = gtshpe == "Mini Size (80 * 80)" ? mindisc1 : stddisc1;
+                    int diameter = gtshpe == "Mini Size (80 * 80)" ? mindisc2 : stddisc2;
                     GraphicsPath hole = new GraphicsPath();
-                    hole.AddEllipse((this.Width / 2) - mindisc1, (this.Height / 2) - mindisc1, mindisc2, mindisc2);
+                    hole.AddEllipse((this.Width / 2) - radius, (this.Height / 2) - radius, diameter, diameter);
                     region.Exclude(hole);
                 }
                 g.SetClip(region, CombineMode.Replace);
