@@ -351,6 +351,10 @@ namespace JalsaDex
                 {
                     MIN_SIZE = 90;
                 }
+                else
+                {
+                    MIN_SIZE = 20;
+                }
                 try
                 {
                     // Elements named barcode cannot be resized from the handles.
@@ -366,12 +370,12 @@ namespace JalsaDex
                                     // at 130, leaving 20 pixels of width.
                                     x = (startl + e.X < startl + startw - MIN_SIZE ? startl + e.X : startl + startw - MIN_SIZE);
                                     y = (startt + e.Y < startt + starth - MIN_SIZE ? startt + e.Y : startt + starth - MIN_SIZE);
-                                    w = startl + startw - m_control.Left;
-                                    h = startt + starth - m_control.Top;
+                                    w = startl + startw - x;
+                                    h = startt + starth - y;
                                     break;
                                 case 1:	// top-middle
                                     y = (startt + e.Y < startt + starth - MIN_SIZE ? startt + e.Y : startt + starth - MIN_SIZE);
-                                    h = startt + starth - m_control.Top;
+                                    h = startt + starth - y;
                                     break;
                                 case 2:	// top-right
                                     // Right and bottom edges move by the mouse offset, with the
@@ -379,7 +383,7 @@ namespace JalsaDex
                                     // e.X -150 give -50, so w becomes 20.
                                     w = (startw + e.X > MIN_SIZE ? startw + e.X : MIN_SIZE);
                                     y = (startt + e.Y < startt + starth - MIN_SIZE ? startt + e.Y : startt + starth - MIN_SIZE);
-                                    h = startt + starth - m_control.Top;
+                                    h = startt + starth - y;
                                     break;
                                 case 3:	// center-right
                                     w = (startw + e.X > MIN_SIZE ? startw + e.X : MIN_SIZE);
@@ -393,12 +397,12 @@ namespace JalsaDex
                                     break;
                                 case 6:	// bottom-left
                                     x = (startl + e.X < startl + startw - MIN_SIZE ? startl + e.X : startl + startw - MIN_SIZE);
-                                    w = startl + startw - m_control.Left;
+                                    w = startl + startw - x;
                                     h = (starth + e.Y > MIN_SIZE ? starth + e.Y : MIN_SIZE);
                                     break;
                                 case 7:	// center-left
                                     x = (startl + e.X < startl + startw - MIN_SIZE ? startl + e.X : startl + startw - MIN_SIZE);
-                                    w = startl + startw - m_control.Left;
+                                    w = startl + startw - x;
                                     break;
                             }
 
