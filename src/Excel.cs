@@ -13,14 +13,17 @@ namespace JalsaDex
         public void importexcel(string filename, DataGridView data, String tn, String range, int a)
         {
             Microsoft.Office.Interop.Excel.ApplicationClass application = new Microsoft.Office.Interop.Excel.ApplicationClass();
-            Microsoft.Office.Interop.Excel.Workbook workbook = application.Workbooks.Open(filename, 0, true, 5,
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
+            DataTable dt = new DataTable();
+            try
+            {
+            workbook = application.Workbooks.Open(filename, 0, true, 5,
  "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
 
             Microsoft.Office.Interop.Excel.Sheets sheets = workbook.Worksheets;
             Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)sheets.get_Item(a);
 
             
-            DataTable dt = new DataTable();
             int columnIndex = 0;
             Microsoft.Office.Interop.Excel.Range range1 = worksheet.UsedRange;
             int columnCount = worksheet.UsedRange.Columns.Count;
@@ -45,13 +48,16 @@ namespace JalsaDex
 
                     // An empty cell has a null Value2, which Convert.ToString turns into an empty
                     // string.
-                    dr[cCnt - 1] = Convert.ToString((worksheet.Cells[rCnt, cCnt] as Microsoft.Office.Interop.Excel.Range).Value2);
+                    dr[cCnt - 1] = Convert.ToString((range1.Cells[rCnt, cCnt] as Microsoft.Office.Interop.Excel.Range).Value2);
 
                 }
 
                 dt.Rows.Add(dr);
 
             }
+            }
+            finally
+            {
             if (workbook != null)
             {
                 // The workbook is closed without saving, and Excel is quit before the grid is
@@ -62,6 +68,7 @@ namespace JalsaDex
 
 
             application.Quit();
+            }
             data.DataSource = dt;
         }
 

@@ -146,14 +146,6 @@ namespace Microsoft.Office.Interop.Excel
         {
             get { return _usedRange; }
         }
-
-        /// <summary>
-        /// The cells from A1; Cells[row, column] (1-based) gives one cell as a Range.
-        /// </summary>
-        public Range Cells
-        {
-            get { return _usedRange; }
-        }
     }
 
     public class Range
@@ -194,6 +186,15 @@ namespace Microsoft.Office.Interop.Excel
         public object Value2
         {
             get { return _value2; }
+        }
+
+        /// <summary>
+        /// The range's cells; the used range starts at A1 here, so Cells[row, column] (1-based)
+        /// gives one cell of the sheet as a Range.
+        /// </summary>
+        public Range Cells
+        {
+            get { return this; }
         }
 
         public object this[object RowIndex, object ColumnIndex]
