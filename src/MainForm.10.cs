@@ -28,8 +28,8 @@ namespace JalsaDex
     public partial class MainForm : Form
     {
         /// <summary>
-        /// Asks for a target path and saves the design there. Returns true once a path is chosen
-        /// and the save has run, and false when the dialog is cancelled.
+        /// Asks for a target path and saves the design there. Returns true once the design is
+        /// saved, and false when the dialog is cancelled or the save fails.
         /// </summary>
         public bool saveformfile()
         {
@@ -53,7 +53,10 @@ namespace JalsaDex
                 // path just chosen.
                 this.Text = MainForm.Software_Name + "(" + Child1.child.filename + ")";
 
-                this.SerializeDatacontrols(this.savefile2);
+                if (!this.SerializeDatacontrols(this.savefile2))
+                {
+                    return false;
+                }
             }
             else
             {
@@ -67,9 +70,10 @@ namespace JalsaDex
         /// <summary>
         /// Writes the whole design to the given path. Pages not used by the current card are
         /// cleared in the designer first, then one item list and one settings record per page are
-        /// written. The confirmation message is shown only if every write succeeds.
+        /// written. The confirmation message is shown, and true returned, only if every write
+        /// succeeds.
         /// </summary>
-        public void SerializeDatacontrols(string filename)
+        public bool SerializeDatacontrols(string filename)
         {
             // The selection box is removed before the page controls are walked.
             PickBox.picbox.Remove();
@@ -315,10 +319,11 @@ namespace JalsaDex
                 dirty = false;
                 tempflag = false;
                 MessageBox.Show(this, "File saved Successfully.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(this, "File could not be saved: " + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -333,6 +338,7 @@ namespace JalsaDex
 
                 }
             }
+            return false;
         }
     }
 }
