@@ -42,11 +42,11 @@ namespace JalsaDex
                 Child3.child3.Controls.Clear();
                 Child4.child4.Controls.Clear();
             }
-            if (toolStripButton_Front.Enabled && toolStripButton_In_Left.Enabled && !toolStripButton_In_Rite.Enabled && !toolStripButton_Back.Enabled)
+            if (toolStripButton_Front.Enabled && !toolStripButton_In_Left.Enabled && !toolStripButton_In_Rite.Enabled && toolStripButton_Back.Enabled)
             {
                 count = 2;
+                Child2.child2.Controls.Clear();
                 Child3.child3.Controls.Clear();
-                Child4.child4.Controls.Clear();
             }
             if (toolStripButton_Front.Enabled && toolStripButton_In_Left.Enabled && toolStripButton_In_Rite.Enabled && toolStripButton_Back.Enabled)
             {
@@ -730,13 +730,15 @@ namespace JalsaDex
                     this.Dirty = false;
                 }
 
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, "Error in Deserializetemplate. " + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, "Error in Deserializetemplate. " + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
     }
