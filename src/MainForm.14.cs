@@ -259,7 +259,7 @@ public partial class MainForm : Form
             {
                 if (Child2.child2.controlflag)
                 {
-                    if (Child2.child2.controlflag)
+                    if (Child2.child2.selectcontrol.enable)
                     {
                         if (Child2.child2.selectcontrol != null)
                         {
@@ -305,7 +305,7 @@ public partial class MainForm : Form
             {
                 if (Child3.child3.controlflag)
                 {
-                    if (Child3.child3.controlflag)
+                    if (Child3.child3.selectcontrol.enable)
                     {
                         if (Child3.child3.selectcontrol != null)
                         {
@@ -351,7 +351,7 @@ public partial class MainForm : Form
             {
                 if (Child4.child4.controlflag)
                 {
-                    if (Child4.child4.controlflag)
+                    if (Child4.child4.selectcontrol.enable)
                     {
                         if (Child4.child4.selectcontrol != null)
                         {
