@@ -418,6 +418,7 @@ namespace JalsaDex
 
         private void toolStripButton15_Click(object sender, EventArgs e)
         {
+            int Current_Width = 0, current_height = 0;
             try
             {
                 // Pending UI messages are processed before the re-entry check so that earlier
@@ -430,7 +431,7 @@ namespace JalsaDex
                 {
                     _IN_Process = true;
                     _Chnage = false;
-                    int Current_Width = 0, current_height = 0;
+                    Current_Width = 0; current_height = 0;
                     // Cards larger than 100 in either dimension are shrunk to 100 x 100 while the
                     // template dialog is open. The original size is saved here and restored once
                     // the dialog closes.
@@ -541,7 +542,14 @@ namespace JalsaDex
             }
             catch (Exception Err)
             {
+                if (_Chnage && Current_Width > 0 && current_height > 0)
+                {
+                    Change_Size(Current_Width, current_height);
+                    panel1.Invalidate();
+                    this.Refresh();
+                }
                 _IN_Process = false;
+                MessageBox.Show(Err.Message, "Message");
             }
 
         }
