@@ -351,6 +351,7 @@ namespace JalsaDex
                             inchwd = 775;
                             inchht = 1025;
                         }
+                        int pages = 0;
                         // Only the front page is enabled: export a single page.
                         if (toolStripButton_Front.Enabled == true && toolStripButton_In_Left.Enabled == false
                             && toolStripButton_In_Rite.Enabled == false && toolStripButton_Back.Enabled == false)
@@ -372,6 +373,7 @@ namespace JalsaDex
                             // Scales the copied elements back to the 100% size before capturing,
                             // so the output does not depend on the current zoom.
                             ZoomInOut1(zval);
+                            pages = 1;
                             Bitmap bm = new Bitmap(panel26.Width, panel26.Height);
                             panel26.DrawToBitmap(bm, new Rectangle(0, 0, bm.Width, bm.Height));
                             Size sz = new Size();
@@ -419,6 +421,7 @@ namespace JalsaDex
                             Int64 zval = Convert.ToInt64(zoomvalue);
                             ZoomInOut1(zval);
                             ZoomInOut2(zval);
+                            pages = 2;
                             Bitmap bm = new Bitmap(panel26.Width, panel26.Height);
                             Bitmap bm1 = new Bitmap(panel27.Width, panel27.Height);
                             panel26.DrawToBitmap(bm, new Rectangle(0, 0, bm.Width, bm.Height));
@@ -490,6 +493,7 @@ namespace JalsaDex
                             ZoomInOut2(zval);
                             ZoomInOut3(zval);
                             ZoomInOut4(zval);
+                            pages = 4;
                             Bitmap bm = new Bitmap(panel26.Width, panel26.Height);
                             Bitmap bm1 = new Bitmap(panel27.Width, panel27.Height);
                             Bitmap bm2 = new Bitmap(panel28.Width, panel28.Height);
@@ -557,6 +561,7 @@ namespace JalsaDex
                             myDocument.Close();
                         }
                       
+                        if (pages > 0)
                         {
                             // Multiplies the watermark fonts by the zoom ratio after each export.
                             // For example, at 200% a 12 pt watermark becomes 24 pt again. The
@@ -570,15 +575,15 @@ namespace JalsaDex
                             {
                                 Child1.child.watermarkfont = new Font(Child1.child.watermarkfont.FontFamily, Convert.ToInt32(Child1.child.watermarkfont.Size * scale), Child1.child.watermarkfont.Style);
                             }
-                            if (Child2.child2.watermarktext != "" && Newsz > 0)
+                            if (Child2.child2.watermarktext != "" && Newsz > 0 && pages >= 2)
                             {
                                 Child2.child2.watermarkfont = new Font(Child2.child2.watermarkfont.FontFamily, Convert.ToInt32(Child2.child2.watermarkfont.Size * scale), Child2.child2.watermarkfont.Style);
                             }
-                            if (Child3.child3.watermarktext != "" && Newsz > 0)
+                            if (Child3.child3.watermarktext != "" && Newsz > 0 && pages >= 3)
                             {
                                 Child3.child3.watermarkfont = new Font(Child3.child3.watermarkfont.FontFamily, Convert.ToInt32(Child3.child3.watermarkfont.Size * scale), Child3.child3.watermarkfont.Style);
                             }
-                            if (Child4.child4.watermarktext != "" && Newsz > 0)
+                            if (Child4.child4.watermarktext != "" && Newsz > 0 && pages >= 4)
                             {
                                 Child4.child4.watermarkfont = new Font(Child4.child4.watermarkfont.FontFamily, Convert.ToInt32(Child4.child4.watermarkfont.Size * scale), Child4.child4.watermarkfont.Style);
                             }
