@@ -694,6 +694,7 @@ namespace JalsaDex
                                     g.DrawPath(ptt, gp1);
                                 }
                                 g.FillPath(LinGrBrush1, gp1);
+                                gp1.Reset();
                                 gp1.AddString(c.Wingfonttext, drawFont.FontFamily, (int)drawFont.Style, (float)(int)drawFont.Size, nwrec, s);
                                 g.FillPath(texturebrush, gp1);
                             }
