@@ -117,10 +117,11 @@ namespace JalsaDex
 
 
 				// An empty imgfiller is treated the same as Stretch. This overload builds a
-				// TextureBrush with its default wrap mode.
+				// TextureBrush with its default wrap mode, scaled so one image covers the panel.
 				if (Child4.child4.imgfiller == "Stretch" || Child4.child4.imgfiller == "")
 				{
 					tBrush = new TextureBrush(borderbrush, new Rectangle(0, 0, borderbrush.Width, borderbrush.Height));
+					tBrush.ScaleTransform((float)panel29.Width / borderbrush.Width, (float)panel29.Height / borderbrush.Height);
 				}
 				if (Child4.child4.imgfiller == "Tile")
 				{
