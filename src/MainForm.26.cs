@@ -300,9 +300,9 @@ namespace JalsaDex
                                 TextLabel label = Child1.child.GET_TEXT_CONTROL();
                                 label.Text1 = item.Text1;
                                 label.identification = item.identification;
-                                // The dialog works on the shrunken side, so the position is scaled
-                                // back up by ratio2.
-                                label.Location = new Point((int)(item.Location.X * ratio2), (int)(item.Location.Y * ratio2));
+                                // The item was already scaled back up with the side, so its
+                                // position is used as it is.
+                                label.Location = item.Location;
                                 Child1.child.Controls.Add(label);
                             }
                         }
