@@ -248,8 +248,8 @@ namespace JalsaDex
                             Child4.child4.selectcontrol = null;
                             un.Enabled = true;
                             undo.Enabled = true;
-                            Redo.Enabled = true;
-                            re.Enabled = true;
+                            Redo.Enabled = false;
+                            re.Enabled = false;
                             Child1.child.controlflag = false;
                             Child2.child2.controlflag = false;
                             Child3.child3.controlflag = false;
