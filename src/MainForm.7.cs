@@ -84,9 +84,10 @@ namespace JalsaDex
                                                 this.Redo.Enabled = false;
                                                 this.re.Enabled = false;
                                             }
-                                            // This return leaves the whole method, so the entry
-                                            // stays in undotemp and the other sides are not
+                                            // The entry is dropped from undotemp. This return
+                                            // leaves the whole method, so the other sides are not
                                             // processed in this call.
+                                            this.undotemp.RemoveAt(i);
                                             return;
                                         }
                                     }
@@ -280,9 +281,9 @@ namespace JalsaDex
                                         Child2.child2.Controls.Remove(this.redocon1);
                                         PickBox.picbox.Remove();
                                         Child2.child2.Invalidate();
-                                        // frmval 4 ends with the removal alone. The method
-                                        // returns, the entry stays in undotemp1, and sides three
-                                        // and four are skipped.
+                                        // frmval 4 ends with the removal alone. The entry is
+                                        // dropped from undotemp1, the method returns, and sides
+                                        // three and four are skipped.
                                         if (this.undotemp1[j].frmval == 4)
                                         {
                                             Child2.child2.Controls.Remove(this.redocon1);
@@ -291,6 +292,7 @@ namespace JalsaDex
                                                 this.Redo.Enabled = false;
                                                 this.re.Enabled = false;
                                             }
+                                            this.undotemp1.RemoveAt(j);
                                             return;
                                         }
                                     }
@@ -463,8 +465,9 @@ namespace JalsaDex
                                     if (userControl11.ID == this.redocon2.ID)
                                     {
                                         Child3.child3.Controls.Remove(this.redocon2);
-                                        // frmval 4 ends with the removal. The method returns, the
-                                        // entry stays in undotemp2, and side four is skipped.
+                                        // frmval 4 ends with the removal. The entry is dropped
+                                        // from undotemp2, the method returns, and side four is
+                                        // skipped.
                                         if (this.undotemp2[k].frmval == 4)
                                         {
                                             Child3.child3.Controls.Remove(this.redocon2);
@@ -475,6 +478,7 @@ namespace JalsaDex
                                                 this.Redo.Enabled = false;
                                                 this.re.Enabled = false;
                                             }
+                                            this.undotemp2.RemoveAt(k);
                                             return;
                                         }
                                     }
@@ -637,8 +641,8 @@ namespace JalsaDex
                                     if (userControl15.ID == this.redocon3.ID)
                                     {
                                         Child4.child4.Controls.Remove(this.redocon3);
-                                        // frmval 4 ends with the removal, and the method returns
-                                        // with the entry still in undotemp3.
+                                        // frmval 4 ends with the removal. The entry is dropped
+                                        // from undotemp3 and the method returns.
                                         if (this.undotemp3[l].frmval == 4)
                                         {
                                             Child4.child4.Controls.Remove(this.redocon3);
@@ -649,6 +653,7 @@ namespace JalsaDex
                                                 this.Redo.Enabled = false;
                                                 this.re.Enabled = false;
                                             }
+                                            this.undotemp3.RemoveAt(l);
                                             return;
                                         }
                                     }
