@@ -202,6 +202,7 @@ namespace JalsaDex
                 graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
                 graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
                 System.Drawing.Drawing2D.GraphicsPath graphicsPath2 = new System.Drawing.Drawing2D.GraphicsPath();
+                this.mainlist.Clear();
                 foreach (JalsaDex.Controls.UserControl2 userControl in this.panel26.Controls)
                 {
                     this.mainlist.Add(userControl);
@@ -415,6 +416,7 @@ namespace JalsaDex
                                     graphics.DrawPath(fontPen, graphicsPath2);
                                 }
                                 graphics.FillPath(linearGradientBrush4, graphicsPath2);
+                                graphicsPath2.Reset();
                                 graphicsPath2.AddString(userControl.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, stringFormat2);
                                 graphics.FillPath(linearGradientBrush3, graphicsPath2);
                             }
@@ -459,6 +461,7 @@ namespace JalsaDex
                                     graphics.DrawPath(fontPen, graphicsPath2);
                                 }
                                 graphics.FillPath(hatchBrush3, graphicsPath2);
+                                graphicsPath2.Reset();
                                 graphicsPath2.AddString(userControl.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, stringFormat2);
                                 graphics.FillPath(hatchBrush2, graphicsPath2);
                             }
@@ -503,6 +506,7 @@ namespace JalsaDex
                                     graphics.DrawPath(fontPen, graphicsPath2);
                                 }
                                 graphics.FillPath(linearGradientBrush6, graphicsPath2);
+                                graphicsPath2.Reset();
                                 graphicsPath2.AddString(userControl.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, stringFormat2);
                                 graphics.FillPath(linearGradientBrush5, graphicsPath2);
                             }
@@ -548,6 +552,7 @@ namespace JalsaDex
                                     graphics.DrawPath(fontPen, graphicsPath2);
                                 }
                                 graphics.FillPath(linearGradientBrush7, graphicsPath2);
+                                graphicsPath2.Reset();
                                 graphicsPath2.AddString(userControl.Wingfonttext, font.FontFamily, (int)font.Style, (float)((int)font.Size), this.nwrec, stringFormat2);
                                 graphics.FillPath(textureBrush2, graphicsPath2);
                             }
