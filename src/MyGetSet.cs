@@ -322,12 +322,19 @@ namespace JalsaDex
 					continue;
 				}
 				string Barcode_Value = string.Empty;
-				// These lookups run outside any try block. A missing column or a row index out of
-				// range therefore throws out of Value_Changer and stops filling the remaining
-				// elements.
-				value = control.bardataset;
-				index = Binding_Data_Table.Columns.IndexOf(value);
-				Barcode_Value = Convert.ToString(Binding_Data_Table.Rows[rows][index]);
+				// A missing column or a row index out of range clears the barcode image and
+				// moves on to the remaining elements.
+				try
+				{
+					value = control.bardataset;
+					index = Binding_Data_Table.Columns.IndexOf(value);
+					Barcode_Value = Convert.ToString(Binding_Data_Table.Rows[rows][index]);
+				}
+				catch (Exception)
+				{
+					control.img = null;
+					continue;
+				}
 				// An empty or whitespace-only value clears the barcode image instead of encoding
 				// it.
 				if (Barcode_Value.Trim().Length <= 0)
@@ -529,9 +536,17 @@ namespace JalsaDex
 						continue;
 					}
 					string Barcode_Value2 = string.Empty;
-					value = control2.bardataset;
-					index = Binding_Data_Table.Columns.IndexOf(value);
-					Barcode_Value2 = Convert.ToString(Binding_Data_Table.Rows[rows][index]);
+					try
+					{
+						value = control2.bardataset;
+						index = Binding_Data_Table.Columns.IndexOf(value);
+						Barcode_Value2 = Convert.ToString(Binding_Data_Table.Rows[rows][index]);
+					}
+					catch (Exception)
+					{
+						control2.img = null;
+						continue;
+					}
 					if (Barcode_Value2.Trim().Length <= 0)
 					{
 						control2.img = null;
@@ -717,9 +732,17 @@ namespace JalsaDex
 					continue;
 				}
 				string Barcode_Value3 = string.Empty;
-				value = control3.bardataset;
-				index = Binding_Data_Table.Columns.IndexOf(value);
-				Barcode_Value3 = Convert.ToString(Binding_Data_Table.Rows[rows][index]);
+				try
+				{
+					value = control3.bardataset;
+					index = Binding_Data_Table.Columns.IndexOf(value);
+					Barcode_Value3 = Convert.ToString(Binding_Data_Table.Rows[rows][index]);
+				}
+				catch (Exception)
+				{
+					control3.img = null;
+					continue;
+				}
 				if (Barcode_Value3.Trim().Length <= 0)
 				{
 					control3.img = null;
@@ -898,9 +921,17 @@ namespace JalsaDex
 					continue;
 				}
 				string Barcode_Value4 = string.Empty;
-				value = control4.bardataset;
-				index = Binding_Data_Table.Columns.IndexOf(value);
-				Barcode_Value4 = Convert.ToString(Binding_Data_Table.Rows[rows][index]);
+				try
+				{
+					value = control4.bardataset;
+					index = Binding_Data_Table.Columns.IndexOf(value);
+					Barcode_Value4 = Convert.ToString(Binding_Data_Table.Rows[rows][index]);
+				}
+				catch (Exception)
+				{
+					control4.img = null;
+					continue;
+				}
 				if (Barcode_Value4.Trim().Length <= 0)
 				{
 					control4.img = null;
