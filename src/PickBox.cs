@@ -401,6 +401,8 @@ namespace JalsaDex
                 // drawable.
                 if (m_control.Name == "balloon1rotate" || m_control.Name == "ballon2rotate")
                     this.MIN_SIZE = 90;
+                else
+                    this.MIN_SIZE = 20;
 
                 try
                 {
@@ -422,14 +424,14 @@ namespace JalsaDex
                                     t = startt + e.Y < startt + starth - MIN_SIZE ? startt + e.Y : startt + starth - MIN_SIZE;
                                     // Width is taken against the right edge saved at mouse-down,
                                     // so the right side stays put while the left moves.
-                                    w = startl + startw - m_control.Left;
-                                    h = startt + starth - m_control.Top;
+                                    w = startl + startw - l;
+                                    h = startt + starth - t;
                                     break;
                                 case 1:
                                     // Top edge follows the mouse but stays MIN_SIZE above the
                                     // fixed bottom edge.
                                     t = startt + e.Y < startt + starth - MIN_SIZE ? startt + e.Y : startt + starth - MIN_SIZE;
-                                    h = startt + starth - m_control.Top;
+                                    h = startt + starth - t;
                                     break;
                                 case 2:
                                     // Right edge grows with the offset, never below MIN_SIZE;
