@@ -292,10 +292,10 @@ namespace JalsaDex.Printing
             string[] format1 = System.IO.Directory.GetFiles(tempPath, "*.wdd");
             foreach (string fileName in format1)
             {
-                // This is a substring test on the full path, so any .wdd file whose name ends with
-                // the profile's name plus ".wdd" also matches. The list is re-read after each
+                // The whole file name is compared, so only the file named after the profile plus
+                // ".wdd" matches. The list is re-read after each
                 // match.
-                if (fileName.Contains(format.Name + ".wdd"))
+                if (Path.GetFileName(fileName) == format.Name + ".wdd")
                 {
                     System.IO.File.Delete(fileName);
                     System.IO.File.Delete(fileName);
