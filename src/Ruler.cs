@@ -200,9 +200,9 @@ namespace JalsaDex
 			for (int i = 0; i < MaxLength; i++)
 			{
 				// Major positions are computed from the unrounded product, so rounding does not
-				// accumulate. The quarter ticks below use the rounded num, so they can drift from
-				// these positions. Example: with 37.8 px per unit, num is 38. At i=10 the major
-				// tick sits at 378, but the sub-ticks are based on 380.
+				// accumulate. The quarter ticks below use the same unrounded product, so they stay
+				// aligned with these positions. Example: with 37.8 px per unit, num is 38. At i=10
+				// the major tick and the sub-ticks are both based on 378.
 				int num2 = Convert.ToInt32((double)i * (double)Unit.Scale * ZoomFactor * dpiX) + RulerMargin;
 				if (num2 >= base.Width - RulerMargin + 19)
 				{
@@ -213,9 +213,9 @@ namespace JalsaDex
 				if (i != MaxLength - 1)
 				{
 					int num3 = i;
-					float num4 = (float)((double)num3 + 0.25) * (float)num + (float)RulerMargin;
-					float num5 = (float)((double)num3 + 0.5) * (float)num + (float)RulerMargin;
-					float num6 = (float)((double)num3 + 0.75) * (float)num + (float)RulerMargin;
+					float num4 = (float)(((double)num3 + 0.25) * (double)Unit.Scale * ZoomFactor * dpiX) + (float)RulerMargin;
+					float num5 = (float)(((double)num3 + 0.5) * (double)Unit.Scale * ZoomFactor * dpiX) + (float)RulerMargin;
+					float num6 = (float)(((double)num3 + 0.75) * (double)Unit.Scale * ZoomFactor * dpiX) + (float)RulerMargin;
 					e.Graphics.DrawLine(new Pen(Color.Black), num4, (float)(base.Height / 2) - 1f, num4, (float)(base.Height / 2) + 1f);
 					e.Graphics.DrawLine(new Pen(Color.Black), num5, (float)(base.Height / 2) - 2f, num5, (float)(base.Height / 2) + 2f);
 					e.Graphics.DrawLine(new Pen(Color.Black), num6, (float)(base.Height / 2) - 1f, num6, (float)(base.Height / 2) + 1f);
