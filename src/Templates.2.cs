@@ -27,13 +27,13 @@ namespace JalsaDex
                 int x = 10;
                 int y = 15;
                 int count12 = Convert.ToInt32(listBox8.Items.Count);
-                // The array is sized to the full item count but filling starts at index 1, so slot
-                // 0 stays null and item 0 of listBox8 never gets a thumbnail.
+                // The array is sized to the full item count and filled from index 0, so every
+                // item of listBox8 gets a thumbnail.
                 pic1 = new PictureBox[count12];
 
                 // Every thumbnail is placed at the same (10, 15) because x and y never change
                 // inside the loop, so the boxes stack on top of each other.
-                for (int i = 1; i < count12; i++)
+                for (int i = 0; i < count12; i++)
                 {
                     pic1[i] = new PictureBox();
                     pic1[i].Location = new Point(x, y);
@@ -155,11 +155,9 @@ namespace JalsaDex
                                         // to the front, so it draws above the control it replaces.
                                         _font.Parent.Invalidate();
                                                             _font.BringToFront();
-                                            // This removes c while the foreach is still walking
-                                            // Child1.child.Controls, so the collection changes
-                                            // during enumeration. Index 3 below puts controls in
-                                            // removelist and deletes them after the loop instead.
-                                            Child1.child.Controls.Remove(c);
+                                            // c is put in removelist and deleted after the loop,
+                                            // as index 3 below does.
+                                            removelist.Add(c);
                                 }
                             }
                                 else if (listBox_Religion.SelectedIndex == 1)
@@ -197,7 +195,7 @@ namespace JalsaDex
 
                                         _font.Parent.Invalidate();
                                         _font.BringToFront();
-                                        Child1.child.Controls.Remove(c);
+                                        removelist.Add(c);
                                     }
 
                             }
@@ -234,7 +232,7 @@ namespace JalsaDex
 
                                         _font.Parent.Invalidate();
                                         _font.BringToFront();
-                                        Child1.child.Controls.Remove(c);
+                                        removelist.Add(c);
                                     }
                             }
                                 else if (listBox_Religion.SelectedIndex == 3)
@@ -583,10 +581,9 @@ namespace JalsaDex
                             if (c.imgpath == Application.StartupPath + "\\cliparts\\God\\sikh2.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\khalsha-01.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\ek-onkar-01.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\sikh1.png")
                             {
                                 // Unlike buttonAdd_Click, the thumbnail pass deletes Sikh images
-                                // instead of replacing them. The removal happens inside the
-                                // foreach over Controls, which changes the collection being
-                                // walked.
-                                Child1.child.Controls.Remove(c);
+                                // instead of replacing them. They are put in removelist and
+                                // deleted after the foreach over Controls ends.
+                                removelist.Add(c);
                             }
 
                         }
@@ -601,7 +598,7 @@ namespace JalsaDex
 
                             if (c.imgpath == Application.StartupPath + "\\cliparts\\God\\sikh2.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\khalsha-01.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\ek-onkar-01.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\sikh1.png")
                             {
-                                Child1.child.Controls.Remove(c);
+                                removelist.Add(c);
                             }
 
                         }
@@ -617,7 +614,7 @@ namespace JalsaDex
 
                             if (c.imgpath == Application.StartupPath + "\\cliparts\\God\\sikh2.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\khalsha-01.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\ek-onkar-01.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\sikh1.png")
                             {
-                                Child1.child.Controls.Remove(c);
+                                removelist.Add(c);
                             }
                         }
                         else if (listBox_Religion.SelectedIndex == 3)
@@ -665,7 +662,7 @@ namespace JalsaDex
 
                             if (c.imgpath == Application.StartupPath + "\\cliparts\\God\\sikh2.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\khalsha-01.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\ek-onkar-01.png" || c.imgpath == Application.StartupPath + "\\cliparts\\God\\sikh1.png")
                             {
-                                Child1.child.Controls.Remove(c);
+                                removelist.Add(c);
                             }
                         }
                     }
