@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -171,7 +172,7 @@ namespace JalsaDex
 
             MainForm.mainfrm.Deserializetemplate(listBox_ALL_PATH.Items[id].ToString());
            
-            foreach (UserControl2 pct1 in Child1.child.Controls)
+            foreach (UserControl2 pct1 in new ArrayList(Child1.child.Controls))
             {
                 //CHECK WINGDING FONT
                 if (pct1.Name == "Wingdingsfont" || pct1.Name == "UserControl_picbox")
