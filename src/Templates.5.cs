@@ -36,7 +36,9 @@ namespace JalsaDex
 				// Each control on the first card page is cast to UserControl2, so every child of
 				// Child1.child must derive from UserControl2 or the loop throws
 				// InvalidCastException and the catch below shows only its message.
-				foreach (UserControl2 control in Child1.child.Controls)
+				Control[] pageControls = new Control[Child1.child.Controls.Count];
+				Child1.child.Controls.CopyTo(pageControls, 0);
+				foreach (UserControl2 control in pageControls)
 				{
 					if (!(control.Name == "Wingdingsfont") && !(control.Name == "UserControl_picbox"))
 					{
@@ -177,10 +179,9 @@ namespace JalsaDex
 						userControl_picbox.Invalidate();
 						Child1.child.Controls.Add(userControl_picbox);
 						userControl_picbox.Parent.Invalidate();
-						// Removal is deferred to removelist because removing from
-						// Child1.child.Controls inside the foreach over that collection would
-						// invalidate the enumerator. The branches above remove immediately, so the
-						// loop can throw once one of them fires.
+						// Removal is deferred to removelist until the loop ends. The branches
+						// above remove immediately, which is safe because the loop walks a
+						// snapshot of Child1.child.Controls.
 						this.removelist.Add(control);
 					}
 				}
