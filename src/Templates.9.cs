@@ -1644,7 +1644,7 @@ namespace JalsaDex
             }
             set
             {
-                List.Add(value);
+                List[i] = value;
             }
         }
     }
@@ -1680,7 +1680,7 @@ namespace JalsaDex
             }
             set
             {
-                List.Add(value);
+                List[j] = value;
             }
         }
     }
