@@ -47,12 +47,13 @@ namespace JalsaDex
                 }
                 // Both disc sizes add a small ellipse inside the full one. A GraphicsPath fills
                 // with the Alternate mode by default, so the overlap becomes a hole and the card
-                // is drawn as a ring. The hole is centred only when mindisc1 is half of mindisc2.
+                // is drawn as a ring. The hole is centred only when stddisc1 is half of stddisc2
+                // (mindisc1 and mindisc2 for the mini size).
                 if (gtshpe == "Standard Size (120 * 120)")
                 {
-                    Int32 xxx = (Width / 2) - mindisc1;
-                    Int32 yyy = (Height / 2) - mindisc1;
-                    path.AddEllipse(xxx, yyy, mindisc2, mindisc2);
+                    Int32 xxx = (Width / 2) - stddisc1;
+                    Int32 yyy = (Height / 2) - stddisc1;
+                    path.AddEllipse(xxx, yyy, stddisc2, stddisc2);
                     path.AddEllipse(rect);
                 }
                 if (gtshpe == "Mini Size (80 * 80)")
@@ -70,8 +71,10 @@ namespace JalsaDex
                 Region region = new Region(path);
                 if (gtshpe == "Standard Size (120 * 120)" || gtshpe == "Mini Size (80 * 80)")
                 {
+                    int radius = gtshpe == "Mini Size (80 * 80)" ? mindisc1 : stddisc1;
+                    int diameter = gtshpe == "Mini Size (80 * 80)" ? mindisc2 : stddisc2;
                     GraphicsPath hole = new GraphicsPath();
-                    hole.AddEllipse((Width / 2) - mindisc1, (Height / 2) - mindisc1, mindisc2, mindisc2);
+                    hole.AddEllipse((Width / 2) - radius, (Height / 2) - radius, diameter, diameter);
                     region.Exclude(hole);
                 }
                 graphics.SetClip(region, CombineMode.Replace);
