@@ -2429,7 +2429,7 @@ namespace JalsaDex
                 if (retshape == "Barcode")
                 {
                     barcode tmp = new barcode();
-                    id = this.GetHashCode();
+                    id = tmp.GetHashCode();
                     tmp.ID = id;
                     tmp._color1 = Color.Black;
                     tmp._color2 = Color.White;
@@ -3041,7 +3041,7 @@ namespace JalsaDex
                 if (retshape == "Signature")
                 {
                     sign temp = new sign();
-                    id = this.GetHashCode();
+                    id = temp.GetHashCode();
                     temp.ID = id;
                     temp.shadowcheck = false;
                     temp.pencilshape = DrawingShapes;
