@@ -4364,10 +4364,10 @@ namespace JalsaDex
                         }
                         if (c.shadowcheck)
                         {
-                            // The shadow is the same glyph moved by (dupshdw1, dupshdw2). It is
-                            // added to the same path, so the second fill covers the glyph and the
-                            // shadow together with the shadow colour.
+                            // The shadow is the same glyph moved by (dupshdw1, dupshdw2). The path
+                            // is reset first, so the second fill covers only the shadow.
                             Rectangle shdwrec = new Rectangle(nwrec.Location.X + System.Convert.ToInt32(c.dupshdw1), nwrec.Location.Y + System.Convert.ToInt32(c.dupshdw2), nwrec.Width, nwrec.Height);
+                            path.Reset();
 
                             path.AddString(c.Wingfonttext, tfonts.FontFamily, (int)tfonts.Style, (float)(int)tfonts.Size, shdwrec, stringFormat);
                             g.FillPath(tapenbrshosizent1, path);
@@ -4524,6 +4524,7 @@ namespace JalsaDex
             }
             catch (Exception)
             {
+                mainlist.Clear();
             }
             // The card border is drawn last, clipped to the shape, so it sits on top of every
             // child. The pen is centred on the edge, so only its inner half shows.
