@@ -558,6 +558,7 @@ namespace JalsaDex
                                     g.DrawPath(ptt, gp1);
                                 }
                                 g.FillPath(LinGrBrush1, gp1);
+                                gp1.Reset();
                                 gp1.AddString(c.Wingfonttext, drawFont.FontFamily, (int)drawFont.Style, (float)(int)drawFont.Size, nwrec, s);
                                 g.FillPath(LinGrBrush, gp1);
                             }
@@ -603,6 +604,7 @@ namespace JalsaDex
                                     g.DrawPath(ptt, gp1);
                                 }
                                 g.FillPath(hatchBrush1, gp1);
+                                gp1.Reset();
                                 gp1.AddString(c.Wingfonttext, drawFont.FontFamily, (int)drawFont.Style, (float)(int)drawFont.Size, nwrec, s);
                                 g.FillPath(hatchBrush, gp1);
                             }
@@ -648,6 +650,7 @@ namespace JalsaDex
                                     g.DrawPath(ptt, gp1);
                                 }
                                 g.FillPath(LinGrBrush1, gp1);
+                                gp1.Reset();
                                 gp1.AddString(c.Wingfonttext, drawFont.FontFamily, (int)drawFont.Style, (float)(int)drawFont.Size, nwrec, s);
                                 g.FillPath(LinGrBrush, gp1);
                             }

@@ -574,9 +574,9 @@ namespace JalsaDex
 
 								// The shadow is built up on one path. The glyph is filled first;
 								// then the offset copy is added and the whole path is filled in
-								// the shadow colour; then the glyph is added again and everything
-								// is filled with the main brush. Each step paints over the last,
-								// so the order decides which layer ends up on top.
+								// the shadow colour; then the path is reset, and the glyph alone
+								// is added again and filled with the main brush. Each step paints
+								// over the last, so the order decides which layer ends up on top.
 								path1.AddString(user.Wingfonttext, font.FontFamily, (int)(font.Style), (int)font.Size, nwrec, strFormat);
 								graphics.FillPath(gradientBrush, path1);
 								path1.AddString(user.Wingfonttext, font.FontFamily, (int)(font.Style), (int)font.Size, shadowrect, strFormat);
@@ -585,6 +585,7 @@ namespace JalsaDex
 									graphics.DrawPath(mypen, path1);
 								}
 								graphics.FillPath(shadowbrush, path1);
+								path1.Reset();
 								path1.AddString(user.Wingfonttext, font.FontFamily, (int)(font.Style), (int)font.Size, nwrec, strFormat);
 
 								graphics.FillPath(gradientBrush, path1);
@@ -636,6 +637,7 @@ namespace JalsaDex
 									graphics.DrawPath(mypen, path1);
 								}
 								graphics.FillPath(shadowbrush, path1);
+								path1.Reset();
 								path1.AddString(user.Wingfonttext, font.FontFamily, (int)(font.Style), (int)font.Size, nwrec, strFormat);
 
 								graphics.FillPath(brushcolor, path1);
@@ -689,6 +691,7 @@ namespace JalsaDex
 									graphics.DrawPath(mypen, path1);
 								}
 								graphics.FillPath(shadowbrush, path1);
+								path1.Reset();
 								path1.AddString(user.Wingfonttext, font.FontFamily, (int)(font.Style), (int)font.Size, nwrec, strFormat);
 
 								graphics.FillPath(gdbrush, path1);
@@ -740,6 +743,7 @@ namespace JalsaDex
 									graphics.DrawPath(mypen, path1);
 								}
 								graphics.FillPath(shadowbrush, path1);
+								path1.Reset();
 								path1.AddString(user.Wingfonttext, font.FontFamily, (int)(font.Style), (int)font.Size, nwrec, strFormat);
 								graphics.FillPath(textbrush, path1);
 
