@@ -293,6 +293,7 @@ namespace JalsaDex
                 // Every child of panel27 is cast to UserControl2, so a child of any other type
                 // throws InvalidCastException. The catch below reports that exception, and element
                 // drawing stops for this paint.
+                mainlist.Clear();
                 foreach (UserControl2 c in panel27.Controls)
                 {
                     mainlist.Add(c);
@@ -864,8 +865,8 @@ namespace JalsaDex
             {
 
                 // Any failure while drawing elements is shown in a message box instead of stopping
-                // the paint. mainlist.Clear is skipped in that case, so the list keeps its
-                // entries.
+                // the paint. mainlist.Clear is skipped in that case; the next paint empties the
+                // list before filling it.
                 MessageBox.Show(ex.Message);
             }
             // The card border is drawn last so it stays on top of every element.

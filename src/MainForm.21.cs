@@ -313,6 +313,7 @@ namespace JalsaDex
 				LinearGradientBrush gdbrush;
 				// Each child is cast to UserControl2. Any other control type throws
 				// InvalidCastException, which is caught below and shown in a message box.
+				mainlist.Clear();
 				foreach (UserControl2 user in panel29.Controls)
 				{
 					mainlist.Add(user);
