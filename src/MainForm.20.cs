@@ -98,11 +98,12 @@ namespace JalsaDex
             if (Child2.child2.ctype == "Image")
             {
                 Bitmap img = new Bitmap(Child2.child2.dskimg);
-                // An empty imgfiller is handled the same as "Stretch", which uses TextureBrush's
-                // default wrap mode.
+                // An empty imgfiller is handled the same as "Stretch", which scales the
+                // TextureBrush's image over the panel.
                 if (Child2.child2.imgfiller == "Stretch" || Child2.child2.imgfiller == "")
                 {
                     tBrush = new TextureBrush(img, new Rectangle(0, 0, img.Width, img.Height));
+                    tBrush.ScaleTransform((float)panel27.Width / img.Width, (float)panel27.Height / img.Height);
                 }
                 if (Child2.child2.imgfiller == "Tile")
                 {

@@ -61,6 +61,7 @@ namespace JalsaDex
                 if (Child1.child.imgfiller == "Stretch" || Child1.child.imgfiller == "")
                 {
                     this.tBrush = new System.Drawing.TextureBrush(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                    this.tBrush.ScaleTransform((float)this.panel26.Width / bitmap.Width, (float)this.panel26.Height / bitmap.Height);
                 }
                 if (Child1.child.imgfiller == "Tile")
                 {
