@@ -134,6 +134,44 @@ namespace JalsaDex.Tests
         }
 
         [Fact]
+        public void ARedoneDeleteStaysDoneWhenLaterStepsAreRedone()
+        {
+            NewCard();
+            Ui.Run(() =>
+            {
+                AddRectangle(Child1.child);
+                Click("DeleteControl_Click");
+                Click("undo_Click");
+                Click("Redo_Click");
+                Assert.Empty(Elements(Child1.child));
+                Click("rectangleToolStripMenuItem3_Click");
+                Click("undo_Click");
+                Click("undo_Click");
+                for (int i = 0; i < 5 && M.Redo.Enabled; i++) Click("Redo_Click");
+                Assert.Single(Elements(Child1.child));
+            });
+        }
+
+        [Fact]
+        public void UndoAfterMovingOneOfTwoBarcodesLeavesTheOtherInPlace()
+        {
+            NewCard();
+            Ui.Run(() =>
+            {
+                Click("barcodeToolStripMenuItem_Click");
+                UserControl2 moved = Elements(Child1.child).Single();
+                Click("barcodeToolStripMenuItem_Click");
+                UserControl2 other = Elements(Child1.child).Single(c => c != moved);
+                Mouse(moved, "MouseClick", 5, 5);
+                Mouse(moved, "MouseDown", 5, 5);
+                Mouse(moved, "MouseMove", 35, 25);
+                Mouse(moved, "MouseUp", 35, 25);
+                Click("undo_Click");
+                Assert.Contains(Elements(Child1.child), c => c.Location == other.Location && c.Location != moved.Location);
+            });
+        }
+
+        [Fact]
         public void CopyOnTheFrontPasteOnInsideLeft()
         {
             NewCard();

@@ -187,6 +187,9 @@ namespace JalsaDex.Tests
                 Drag(corner, 0, 0, 25, 15);
                 Assert.Equal(new Rectangle(start.X + 30, start.Y + 20, start.Width + 25, start.Height + 15), c.Bounds);
                 Assert.Equal(records + 2, Child3.child3.temp2.Count);
+                Rectangle before = c.Bounds;
+                Drag(Ui.Field<UserControl2[]>(PickBox.picbox, "lbl")[0], 0, 0, -10, -10);
+                Assert.Equal(Rectangle.FromLTRB(before.Left - 10, before.Top - 10, before.Right, before.Bottom), c.Bounds);
             });
             Assert.Empty(seen);
         }
