@@ -61,12 +61,12 @@ namespace JalsaDex.Tests
         [Fact]
         public void CreateWritesTheSeriesAndManageOpensItAgain()
         {
-            Ui.Run(() => File.Delete(SeriesFile("i9create")));
+            Ui.Run(() => File.Delete(SeriesFile("seriescreate")));
             try
             {
-                var said = Create("i9create", "Asha\r\n\r\nRavi\r\n");
+                var said = Create("seriescreate", "Asha\r\n\r\nRavi\r\n");
                 Assert.Contains("The batch processing series has been saved.", said);
-                Assert.Equal(new[] { "Asha", "Ravi" }, File.ReadAllLines(SeriesFile("i9create")));
+                Assert.Equal(new[] { "Asha", "Ravi" }, File.ReadAllLines(SeriesFile("seriescreate")));
 
                 string[] shown = null;
                 Ui.Run(() => Ui.Call(MainForm.mainfrm, "Managedataset_Click", null, EventArgs.Empty), f =>
@@ -74,12 +74,12 @@ namespace JalsaDex.Tests
                     if (f is CreatDataSet d) { shown = d.textBox2.Lines; d.Close(); return true; }
                     if (!(f is Manage_Data_set m)) return false;
                     var list = Ui.Field<ComboBox>(m, "comboBox1");
-                    list.SelectedItem = "i9create";
+                    list.SelectedItem = "seriescreate";
                     return list.SelectedIndex >= 0 && Later(m, "button2_Click");
                 });
                 Assert.Equal(new[] { "Asha", "Ravi" }, shown);
             }
-            finally { File.Delete(SeriesFile("i9create")); }
+            finally { File.Delete(SeriesFile("seriescreate")); }
         }
 
         [Fact]
@@ -109,34 +109,34 @@ namespace JalsaDex.Tests
         [Fact]
         public void DeleteIsRefusedWhileATextUsesTheSeriesAndDoneAfter()
         {
-            WriteSeries("i9used", "Asha");
+            WriteSeries("seriesused", "Asha");
             try
             {
                 var text = NewCardWithText();
                 text.barsource = "Series";
-                text.bardataset = "i9used";
+                text.bardataset = "seriesused";
                 Func<Form, bool> delete = f =>
                 {
                     if (!(f is Manage_Data_set m)) return Answer(f, "Yes");
-                    Ui.Field<ComboBox>(m, "comboBox1").SelectedItem = "i9used";
+                    Ui.Field<ComboBox>(m, "comboBox1").SelectedItem = "seriesused";
                     return Later(m, "button1_Click", () => m.Close());
                 };
                 var said = Ui.Run(() => Ui.Call(MainForm.mainfrm, "toolStripMenuItem5_Click", null, EventArgs.Empty), delete);
                 Assert.Contains("Selected batch processing series cannot be deleted because it is currently in use.", said);
-                Assert.True(File.Exists(SeriesFile("i9used")));
+                Assert.True(File.Exists(SeriesFile("seriesused")));
 
                 text.barsource = "Manual";
                 said = Ui.Run(() => Ui.Call(MainForm.mainfrm, "toolStripMenuItem5_Click", null, EventArgs.Empty), delete);
                 Assert.Contains("Are you sure you want to delete ?", said);
-                Assert.False(File.Exists(SeriesFile("i9used")));
+                Assert.False(File.Exists(SeriesFile("seriesused")));
             }
-            finally { File.Delete(SeriesFile("i9used")); }
+            finally { File.Delete(SeriesFile("seriesused")); }
         }
 
         [Fact]
         public void ATextBoundToASeriesInTheTextPaneShowsItsFirstValue()
         {
-            WriteSeries("i9bind", "Asha", "Ravi");
+            WriteSeries("seriesbind", "Asha", "Ravi");
             try
             {
                 var text = NewCardWithText();
@@ -145,17 +145,17 @@ namespace JalsaDex.Tests
                 {
                     Child1.child.click(text, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
                     m.comboBox9.SelectedItem = "Series";
-                    m.comboBox8.SelectedItem = "i9bind";
+                    m.comboBox8.SelectedItem = "seriesbind";
                 });
-                Assert.Equal(new object[] { "Series", "i9bind", "Asha" }, new object[] { text.barsource, text.bardataset, text.text });
+                Assert.Equal(new object[] { "Series", "seriesbind", "Asha" }, new object[] { text.barsource, text.bardataset, text.text });
             }
-            finally { File.Delete(SeriesFile("i9bind")); }
+            finally { File.Delete(SeriesFile("seriesbind")); }
         }
 
         [Fact]
         public void ABarcodeBoundToASeriesInItsEditorEncodesTheFirstValue()
         {
-            WriteSeries("i9bar", "A100", "A200");
+            WriteSeries("seriesbar", "A100", "A200");
             try
             {
                 NewCardWithText();
@@ -166,28 +166,28 @@ namespace JalsaDex.Tests
                     if (!(f is TestApp t)) return false;
                     t.cbEncodeType.SelectedItem = "Code 128";
                     t.rbDataSet.Checked = true;
-                    t.cbDataSet.SelectedItem = "i9bar";
+                    t.cbDataSet.SelectedItem = "seriesbar";
                     return Later(f, "btnOK_Click");
                 });
-                Assert.Equal(new object[] { "DataSet", "i9bar", "A100" }, new object[] { bar.barsource, bar.bardataset, bar.text });
+                Assert.Equal(new object[] { "DataSet", "seriesbar", "A100" }, new object[] { bar.barsource, bar.bardataset, bar.text });
                 Assert.NotNull(bar.img);
                 Assert.Equal(2, bar.barcount);
             }
-            finally { File.Delete(SeriesFile("i9bar")); }
+            finally { File.Delete(SeriesFile("seriesbar")); }
         }
 
         [Fact]
         public void ExportGivesOneCardPerValueOfTheBoundSeries()
         {
             string[] values = { "Asha", "Ravi", "Meera" };
-            WriteSeries("i9rows", values);
-            string png = Path.Combine(Path.GetTempPath(), "i9card.png");
+            WriteSeries("seriesrows", values);
+            string png = Path.Combine(Path.GetTempPath(), "seriescard.png");
             string[] files = { png, Path.ChangeExtension(png, null) + "_2.png", Path.ChangeExtension(png, null) + "_3.png" };
             try
             {
                 var text = NewCardWithText();
                 text.barsource = "Series";
-                text.bardataset = "i9rows";
+                text.bardataset = "seriesrows";
                 var side = Export_Side.Front;
                 var said = Ui.Run(() => Ui.Call(MainForm.mainfrm, "Export_IMAGE_Or_PDF"), f =>
                 {
@@ -218,7 +218,7 @@ namespace JalsaDex.Tests
             }
             finally
             {
-                File.Delete(SeriesFile("i9rows"));
+                File.Delete(SeriesFile("seriesrows"));
                 foreach (var f in files) File.Delete(f);
             }
         }

@@ -16,7 +16,7 @@ namespace JalsaDex.Tests
     {
         static MainForm M => MainForm.mainfrm;
 
-        static string Tmp(string name) => Path.Combine(Path.GetTempPath(), "i7_" + name);
+        static string Tmp(string name) => Path.Combine(Path.GetTempPath(), "design_" + name);
 
         /// <summary>A blank two-sided card (Front and Back) through File > New and the blank format.</summary>
         static void NewCard()
@@ -136,15 +136,15 @@ namespace JalsaDex.Tests
                 var seen = Ui.Run(() =>
                 {
                     NewCard();
-                    Add("Text", Child1.child, "i7 front");
+                    Add("Text", Child1.child, "Front");
                     foreach (var tool in new[] { "Rectangle", "Ellipse", "Rounded Rectangle", "Triangle", "Star", "Arc", "Pie", "Diamond", "Custom Polygon", "Line", "WordArt", "Barcode", "Signature" })
                         Add(tool, Child1.child);
                     M.gridvw("Dotted Grid");
-                    Child1.child.watermarktext = "i7 mark";
+                    Child1.child.watermarktext = "design mark";
                     Child1.child.watermarkcheck = true;
                     M.toolStripButton_Back.PerformClick();
                     Add("Star", Child4.child4);
-                    Add("Text", Child4.child4, "i7 back");
+                    Add("Text", Child4.child4, "Back");
                     Child4.child4.getcolor(Color.LightBlue, Color.LightBlue, "Solid Color", 0, null, "", Child4.child4.chldbrdrclr, Child4.child4.chldbrdrwd, Child4.child4.chlddash, null);
                     front = Texts(Child1.child);
                     back = Texts(Child4.child4);
@@ -161,7 +161,7 @@ namespace JalsaDex.Tests
                     Assert.Equal(back, Texts(Child4.child4));
                     Assert.True(M.toolStripButton_Back.Enabled && !M.toolStripButton_In_Left.Enabled);
                     Assert.True(M.gridview && !M.gridview4);
-                    Assert.Equal("i7 mark", Child1.child.watermarktext);
+                    Assert.Equal("design mark", Child1.child.watermarktext);
                     Assert.Equal(Color.LightBlue.ToArgb(), Child4.child4.clr.ToArgb());
 
                     // Save As, then File > Open of that copy, then Save again.
@@ -192,7 +192,7 @@ namespace JalsaDex.Tests
             var seen = Ui.Run(() =>
             {
                 NewCard();
-                Add("Text", Child1.child, "i7 keep");
+                Add("Text", Child1.child, "design keep");
                 texts = Texts(Child1.child);
                 Assert.True(M.Dirty);
                 // Cancel: nothing happens.
@@ -220,7 +220,7 @@ namespace JalsaDex.Tests
                 var seen = Ui.Run(() =>
                 {
                     NewCard();
-                    Add("Text", Child1.child, "i7 stays");
+                    Add("Text", Child1.child, "design stays");
                     string texts = Texts(Child1.child);
                     // Not a .wdr: refused before anything is touched.
                     M.Dirty = false;
@@ -262,9 +262,9 @@ namespace JalsaDex.Tests
                         dir = Path.Combine(dir, part);
                         if (!Directory.Exists(dir)) { Directory.CreateDirectory(dir); made.Insert(0, dir); }
                     }
-                    file = Path.Combine(dir, "i7_template.wdr");
+                    file = Path.Combine(dir, "design_template.wdr");
                     NewCard();
-                    Add("Text", Child1.child, "i7 template");
+                    Add("Text", Child1.child, "design template");
                     Add("Rectangle", Child1.child);
                     M.savefile2 = file;
                     Ui.Call(M, "saveDesignLogAsToolStripMenuItem_Click", M, EventArgs.Empty);
@@ -290,7 +290,7 @@ namespace JalsaDex.Tests
                         // its category (shipped templates are there too); Cancel sets it back.
                         Ui.Field<CheckBox>(t, "checkBox_N_Category_Consider").Checked = select;
                         if (!select) { Ui.Call(t, "button2_Click", t, EventArgs.Empty); return; }
-                        int i = Ui.Field<ListBox>(t, "listBox_ALL_PATH").Items.Cast<string>().ToList().FindIndex(p => p.EndsWith("i7_template.wdr"));
+                        int i = Ui.Field<ListBox>(t, "listBox_ALL_PATH").Items.Cast<string>().ToList().FindIndex(p => p.EndsWith("design_template.wdr"));
                         Ui.Call(t, "buttonAdd_Click", Ui.Field<PictureBox[]>(t, "pic")[i], EventArgs.Empty);
                         Ui.Call(t, "button1_Click", t, EventArgs.Empty);
                     });
@@ -366,7 +366,7 @@ namespace JalsaDex.Tests
                 Add("Text", Child1.child, "Adam", "groom");
                 Add("Ellipse", Child1.child);
                 Ui.Call(M, "toolStripButton16_Click_2", M, EventArgs.Empty);
-                Assert.Equal("TextLabel:groom:Adam Smith;TextLabel:i7note:Welcome;UserControl1::Text", Texts(Child1.child));
+                Assert.Equal("TextLabel:groom:Adam Smith;TextLabel:note:Welcome;UserControl1::Text", Texts(Child1.child));
             }, f =>
             {
                 if (!(f is ShowUserProfile u)) return NewCardDialogs(f);
@@ -376,7 +376,7 @@ namespace JalsaDex.Tests
                     listed = string.Join(";", list.Items.Cast<object>());
                     list.SelectedIndex = 0;
                     Ui.Field<TextBox>(u, "textBox1").Text = "Adam Smith";
-                    Ui.Field<TextBox>(u, "textBox2").Text = "i7note";
+                    Ui.Field<TextBox>(u, "textBox2").Text = "note";
                     Ui.Call(u, "button1_Click", u, EventArgs.Empty);
                     Ui.Field<TextBox>(u, "textBox1").Text = "Welcome";
                     Ui.Field<Button>(u, "button2").PerformClick();

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace JalsaDex.Tests
 {
-    /// <summary>Issue 6: undo/redo, clipboard, lock, order, align, zoom, grid, watermark, background.</summary>
+    /// <summary>Undo/redo, clipboard, lock, order, align, zoom, grid, watermark, background.</summary>
     public class EditingTests
     {
         static MainForm M => MainForm.mainfrm;

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace JalsaDex.Tests
 {
-    /// <summary>Issue 5: card elements inserted, selected and edited through the program's own handlers.</summary>
+    /// <summary>Card elements inserted, selected and edited through the program's own handlers.</summary>
     public class ElementTests
     {
         static MainForm M => MainForm.mainfrm;
@@ -214,7 +214,7 @@ namespace JalsaDex.Tests
 
         static string Picture(string name, int w, int h, ImageFormat format)
         {
-            string path = Path.Combine(Path.GetTempPath(), "i5_" + name);
+            string path = Path.Combine(Path.GetTempPath(), "element_" + name);
             using (var b = new Bitmap(w, h))
             using (var g = Graphics.FromImage(b))
             {

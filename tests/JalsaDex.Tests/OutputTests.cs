@@ -87,7 +87,7 @@ namespace JalsaDex.Tests
         {
             NewCard(2);
             int w = (int)Child1.child.width, h = (int)Child1.child.height;
-            string png = Path.Combine(Path.GetTempPath(), "i8_card_" + Guid.NewGuid().ToString("N"));
+            string png = Path.Combine(Path.GetTempPath(), "output_card_" + Guid.NewGuid().ToString("N"));
             try
             {
                 Assert.Equal(new[] { "ExportCard", "The card has been exported." }, Export("png", png + ".png"));
@@ -192,7 +192,7 @@ namespace JalsaDex.Tests
         [Fact]
         public void PrintGivesOneCardPerRowOfASeriesBoundInTheTextPane()
         {
-            string series = Path.Combine(Application.StartupPath, "dataset", "i8rows");
+            string series = Path.Combine(Application.StartupPath, "dataset", "outputrows");
             File.WriteAllLines(series, new[] { "Asha", "Ravi", "Meera" });
             try
             {
@@ -203,7 +203,7 @@ namespace JalsaDex.Tests
                     Ui.Call(m, "toolStripButton5_Click", m, EventArgs.Empty);
                     Child1.child.click(Child1.child.Controls.OfType<JalsaDex.Controls.TextLabel>().Last(), new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
                     m.comboBox9.SelectedItem = "Series";
-                    m.comboBox8.SelectedItem = "i8rows";
+                    m.comboBox8.SelectedItem = "outputrows";
                 });
                 PreviewPages("1");
                 Assert.Equal(3, Printing.DocumentPrintEngine.doc.Count);
@@ -302,7 +302,7 @@ namespace JalsaDex.Tests
                 mail.textBox2.Text = "Asha";
                 mail.textBox3.Text = "asha@localhost";
                 mail.textBox5.Text = "guest@localhost";
-                mail.textBox6.Text = "i8 card";
+                mail.textBox6.Text = "output card";
                 mail.textBox7.Text = "Please come.";
                 Press(mail, "button1_Click", () => { if (mail.Visible) mail.Close(); });
                 return true;
@@ -312,7 +312,7 @@ namespace JalsaDex.Tests
             Assert.True(server.Wait(10000));
             string got = server.Result;
             Assert.Contains("RCPT TO:<guest@localhost>", got);
-            Assert.Contains("Subject: i8 card", got);
+            Assert.Contains("Subject: output card", got);
             Assert.Contains("name=card.png", got);
             Assert.Contains("iVBORw0KGgo", got); // the PNG signature, base64
             Assert.Equal("127.0.0.1", MainForm.mainfrm.Mail_Cnfgr.SMTP_Server);
@@ -350,7 +350,7 @@ namespace JalsaDex.Tests
         /// </summary>
         public sealed class Cups : IDisposable
         {
-            readonly string dir = Path.Combine(Path.GetTempPath(), "i8-cups-" + Process.GetCurrentProcess().Id);
+            readonly string dir = Path.Combine(Path.GetTempPath(), "output-cups-" + Process.GetCurrentProcess().Id);
             Process cupsd;
 
             public string[] Jobs => Directory.GetFiles(Path.Combine(dir, "spool"), "d*");
