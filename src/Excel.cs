@@ -17,57 +17,57 @@ namespace JalsaDex
             DataTable dt = new DataTable();
             try
             {
-            workbook = application.Workbooks.Open(filename, 0, true, 5,
- "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
+                workbook = application.Workbooks.Open(filename, 0, true, 5,
+     "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
 
-            Microsoft.Office.Interop.Excel.Sheets sheets = workbook.Worksheets;
-            Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)sheets.get_Item(a);
+                Microsoft.Office.Interop.Excel.Sheets sheets = workbook.Worksheets;
+                Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)sheets.get_Item(a);
 
             
-            int columnIndex = 0;
-            Microsoft.Office.Interop.Excel.Range range1 = worksheet.UsedRange;
-            int columnCount = worksheet.UsedRange.Columns.Count;
+                int columnIndex = 0;
+                Microsoft.Office.Interop.Excel.Range range1 = worksheet.UsedRange;
+                int columnCount = worksheet.UsedRange.Columns.Count;
            
-            for (int cCnt = 1; cCnt <= columnCount; cCnt++)
-            {
-                // Columns are named Column0, Column1, …, one for each used column.
-                dt.Columns.Add("Column" + columnIndex);
-                ++columnIndex;
-
-            }
-
-            int rowCount = range1.Rows.Count;
-            int colCount = range1.Columns.Count;
-
-            for (int rCnt = 1; rCnt <= rowCount; rCnt++)
-            {
-                DataRow dr = dt.NewRow();
-
                 for (int cCnt = 1; cCnt <= columnCount; cCnt++)
                 {
-
-                    // An empty cell has a null Value2, which Convert.ToString turns into an empty
-                    // string.
-                    dr[cCnt - 1] = Convert.ToString((range1.Cells[rCnt, cCnt] as Microsoft.Office.Interop.Excel.Range).Value2);
+                    // Columns are named Column0, Column1, …, one for each used column.
+                    dt.Columns.Add("Column" + columnIndex);
+                    ++columnIndex;
 
                 }
 
-                dt.Rows.Add(dr);
+                int rowCount = range1.Rows.Count;
+                int colCount = range1.Columns.Count;
 
-            }
+                for (int rCnt = 1; rCnt <= rowCount; rCnt++)
+                {
+                    DataRow dr = dt.NewRow();
+
+                    for (int cCnt = 1; cCnt <= columnCount; cCnt++)
+                    {
+
+                        // An empty cell has a null Value2, which Convert.ToString turns into an empty
+                        // string.
+                        dr[cCnt - 1] = Convert.ToString((range1.Cells[rCnt, cCnt] as Microsoft.Office.Interop.Excel.Range).Value2);
+
+                    }
+
+                    dt.Rows.Add(dr);
+
+                }
             }
             finally
             {
-            if (workbook != null)
-            {
-                // The workbook is closed without saving, and Excel is quit before the grid is
-                // bound.
-                workbook.Close(false, false, Type.Missing);
-                application.Workbooks.Close();
-            }
+                if (workbook != null)
+                {
+                    // The workbook is closed without saving, and Excel is quit before the grid is
+                    // bound.
+                    workbook.Close(false, false, Type.Missing);
+                    application.Workbooks.Close();
+                }
 
 
-            application.Quit();
+                application.Quit();
             }
             data.DataSource = dt;
         }
