@@ -293,8 +293,7 @@ namespace JalsaDex.Printing
             foreach (string fileName in format1)
             {
                 // The whole file name is compared, so only the file named after the profile plus
-                // ".wdd" matches. The list is re-read after each
-                // match.
+                // ".wdd" matches. The list is re-read after each match.
                 if (Path.GetFileName(fileName) == format.Name + ".wdd")
                 {
                     System.IO.File.Delete(fileName);
