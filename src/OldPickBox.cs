@@ -12,7 +12,7 @@ namespace JalsaDex
     /// reused for whichever element is selected, and cls always points to the most recently
     /// constructed instance.
     /// </summary>
-    class Class1
+    class OldPickBox
     {
         //field of class    
         const int BOX_SIZE = 6;
@@ -51,10 +51,10 @@ namespace JalsaDex
         /// Smallest width or height a resize can produce, in pixels.
         /// </summary>
         private int MIN_SIZE = 20;
-        public static Class1 cls = new Class1();
+        public static OldPickBox cls = new OldPickBox();
 
         //constructor of class 
-        public Class1()
+        public OldPickBox()
         {
             try
             {
