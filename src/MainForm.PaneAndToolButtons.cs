@@ -9,7 +9,6 @@ using System.IO;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using JalsaDex.Controls;
-using pdgraphics = System.Drawing.Graphics;
 using Microsoft.Win32;
 using System.Collections.Generic;
 using PdfSharp.Pdf;

@@ -14,7 +14,6 @@ using System.Threading;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 using System.Drawing.Printing;
-using Processor = System.Diagnostics.Process;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using System.Configuration;
