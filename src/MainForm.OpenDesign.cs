@@ -71,7 +71,7 @@ namespace JalsaDex
                 FileStream fp = new FileStream(s1, FileMode.Open, FileAccess.Read);
                 try
                 {
-                    BinaryFormatter bp = new BinaryFormatter();
+                    BinaryFormatter bp = new BinaryFormatter { Binder = new DesignBinder() };
 
                     a = (Template)bp.Deserialize(fp);
                     b = (Template)bp.Deserialize(fp);

@@ -356,7 +356,7 @@ namespace JalsaDex
                 FileStream fs = new FileStream(s1, FileMode.Open, FileAccess.Read);
                 try
                 {
-                    BinaryFormatter bf = new BinaryFormatter();
+                    BinaryFormatter bf = new BinaryFormatter { Binder = new DesignBinder() };
                     t = (Template)bf.Deserialize(fs);
                     t1 = (Template)bf.Deserialize(fs);
                     t2 = (Template)bf.Deserialize(fs);

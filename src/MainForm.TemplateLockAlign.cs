@@ -55,7 +55,7 @@ namespace JalsaDex
                 try
                 {
                     #region deserial
-                    BinaryFormatter formatter = new BinaryFormatter();
+                    BinaryFormatter formatter = new BinaryFormatter { Binder = new DesignBinder() };
                     t1 = (Template)formatter.Deserialize(fs);
                     t2 = (Template)formatter.Deserialize(fs);
                     t3 = (Template)formatter.Deserialize(fs);

@@ -98,7 +98,7 @@ namespace JalsaDex
                 Template1 template8 = new Template1();
                 using (FileStream serializationStream = new FileStream(s1, FileMode.Open, FileAccess.Read))
                 {
-                    BinaryFormatter binaryFormatter = new BinaryFormatter();
+                    BinaryFormatter binaryFormatter = new BinaryFormatter { Binder = new DesignBinder() };
                     template = (Template)binaryFormatter.Deserialize(serializationStream);
                     template2 = (Template)binaryFormatter.Deserialize(serializationStream);
                     template3 = (Template)binaryFormatter.Deserialize(serializationStream);

@@ -14,6 +14,8 @@ using System.Data;
 
 using System.Drawing;
 
+using System.Runtime.Serialization;
+
 using Drawing2D = System.Drawing.Drawing2D;
 
 namespace JalsaDex
@@ -1682,6 +1684,26 @@ namespace JalsaDex
             {
                 List[j] = value;
             }
+        }
+    }
+
+    /// <summary>
+    /// Lets a design's BinaryFormatter make only the types a design file holds (the records above,
+    /// the signature strokes, and the images, fonts, colours and tables in them), so a file from
+    /// elsewhere cannot have any other type made while it is read.
+    /// </summary>
+    public sealed class DesignBinder : SerializationBinder
+    {
+        static readonly Type[] designTypes = { typeof(Template), typeof(Template1), typeof(Classinputstore), typeof(input), typeof(Shapes1), typeof(Shape1), typeof(List<Shape1>), typeof(ArrayList), typeof(DataTable), typeof(Version), typeof(Bitmap), typeof(Font), typeof(FontStyle), typeof(GraphicsUnit), typeof(Color), typeof(Point), typeof(Size), typeof(Drawing2D.DashStyle), typeof(Drawing2D.HatchStyle), typeof(Drawing2D.LineCap) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Array.Find(designTypes, t => t.FullName == typeName);
+            if (type == null)
+            {
+                throw new SerializationException("A design does not hold " + typeName + ".");
+            }
+            return type;
         }
     }
 }

@@ -382,7 +382,7 @@ namespace JalsaDex
 
             try
             {
-                BinaryFormatter bf = new BinaryFormatter();
+                BinaryFormatter bf = new BinaryFormatter { Binder = new DesignBinder() };
 
                 t1 = (Template)bf.Deserialize(fs);
                 t2 = (Template)bf.Deserialize(fs);

@@ -221,7 +221,7 @@ namespace JalsaDex
                 FileStream fileStream = new FileStream(s1, FileMode.Open, FileAccess.Read);
                 try
                 {
-                    BinaryFormatter binaryFormatter = new BinaryFormatter();
+                    BinaryFormatter binaryFormatter = new BinaryFormatter { Binder = new DesignBinder() };
                     template = (Template)binaryFormatter.Deserialize(fileStream);
                     template2 = (Template)binaryFormatter.Deserialize(fileStream);
                     template3 = (Template)binaryFormatter.Deserialize(fileStream);
@@ -528,7 +528,7 @@ namespace JalsaDex
                 FileStream fileStream = new FileStream(s1, FileMode.Open, FileAccess.Read);
                 try
                 {
-                    BinaryFormatter binaryFormatter = new BinaryFormatter();
+                    BinaryFormatter binaryFormatter = new BinaryFormatter { Binder = new DesignBinder() };
                     template = (Template)binaryFormatter.Deserialize(fileStream);
                     _ = (Template)binaryFormatter.Deserialize(fileStream);
                     _ = (Template)binaryFormatter.Deserialize(fileStream);

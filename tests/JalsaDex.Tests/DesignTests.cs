@@ -209,12 +209,24 @@ namespace JalsaDex.Tests
             Assert.Equal(new[] { "newlabel", "blankformat", ask, ask, "DialogForm" }, seen);
         }
 
+        /// <summary>A type no design holds; counts how often reading a file makes one.</summary>
+        [Serializable]
+        public class NotInADesign
+        {
+            public static int Made;
+            [System.Runtime.Serialization.OnDeserialized] void Count(System.Runtime.Serialization.StreamingContext c) => Made++;
+        }
+
         [Fact]
         public void OpeningAFileThatIsNotADesignSaysSo()
         {
-            string txt = Tmp("notes.txt"), bad = Tmp("notadesign.wdr");
+            string txt = Tmp("notes.txt"), bad = Tmp("notadesign.wdr"), other = Tmp("othertype.wdr");
             File.WriteAllText(txt, "not a design");
             File.WriteAllText(bad, "not a design");
+            var list = new Template();
+            ((IList)list).Add(new NotInADesign());
+            using (var fs = File.Create(other)) new BinaryFormatter().Serialize(fs, list);
+            NotInADesign.Made = 0;
             try
             {
                 var seen = Ui.Run(() =>
@@ -232,14 +244,19 @@ namespace JalsaDex.Tests
                     dialogFile = bad;
                     Ui.Call(M, "openToolStripMenuItem_Click", M, EventArgs.Empty);
                     Assert.False(M.panel1.Controls.Contains(Child1.child));
+                    // A design list holding a type that no design holds: refused before that type is made.
+                    dialogFile = other;
+                    Ui.Call(M, "openToolStripMenuItem_Click", M, EventArgs.Empty);
                 }, Dialogs);
-                Assert.Equal(new[] { "newlabel", "blankformat", "DialogForm", "Invalid File.", "DialogForm", "Invalid file" }, seen);
+                Assert.Equal(new[] { "newlabel", "blankformat", "DialogForm", "Invalid File.", "DialogForm", "Invalid file", "DialogForm", "Invalid file" }, seen);
+                Assert.Equal(0, NotInADesign.Made);
             }
             finally
             {
                 dialogFile = null;
                 File.Delete(txt);
                 File.Delete(bad);
+                File.Delete(other);
             }
         }
 
