@@ -372,7 +372,12 @@ namespace JalsaDex
                     fs.Close();
                     fs.Dispose();
 
-                    foreach (Classinputstore d in t)
+                    // The Front's texts come from the text style; the other sides keep all their elements.
+                    Template[] pages = { t, t1, t2, t3 };
+                    Panel[] sides = { Child1.child, Child2.child2, Child3.child3, Child4.child4 };
+                    List<UserControl2>[] locks = { lockcontrols, lockcontrols2, lockcontrols3, lockcontrols4 };
+                    for (int pg = 0; pg < pages.Length; pg++)
+                    foreach (Classinputstore d in pages[pg])
                     {
 
                         int val1 = d.frmval;
@@ -395,7 +400,7 @@ namespace JalsaDex
                             toolStripButton_Back.Enabled = true;
                         }
                         JalsaDex.Controls.UserControl2 con = ControlFactory.CreateControltemp(d.Name, d.fonttext, d.fonttype, d.WordText);
-                        if (con.Name != "TextLabel")
+                        if (con.Name != "TextLabel" || pg > 0)
                         {
 
                             if (con == UserControl_picbox.picbox)
@@ -693,28 +698,28 @@ namespace JalsaDex
                                 con.Location = new Point(con.Location.X, con.Location.Y+50 );
                             }
                           
-                            Child1.child.Controls.Add(con);
+                            sides[pg].Controls.Add(con);
                             // Add the control to a list of locked controls
                             //Lock Control
                             if (!con.enable)
                             {
 
-                                lockcontrols.Add(con);    // Add the control to the locked control list
+                                locks[pg].Add(con);    // Add the control to the side's locked control list
 
                             }
 
                             PickBox.picbox.WireControl(con);
 
-                            con.MouseClick += new MouseEventHandler(Child1.child.click);
+                            con.MouseClick += pg == 0 ? new MouseEventHandler(Child1.child.click) : ((Child3)sides[pg]).click;
                             if (con == barcode.bar)
                             {
 
-                                con.DoubleClick += new System.EventHandler(Child1.child.img_click);
+                                con.DoubleClick += pg == 0 ? new System.EventHandler(Child1.child.img_click) : ((Child3)sides[pg]).img_click;
                             }
                            else if (con.Name == "sign")
                             {
 
-                                con.MouseDoubleClick += new MouseEventHandler(Child1.child.signature_click);
+                                con.MouseDoubleClick += pg == 0 ? new MouseEventHandler(Child1.child.signature_click) : ((Child3)sides[pg]).signature_click;
                             }
                             con.Show();
                         }
@@ -726,6 +731,9 @@ namespace JalsaDex
                     {
                         Child1.child.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
                     }
+                    foreach (input p in ab) Child2.child2.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
+                    foreach (input p in ac) Child3.child3.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
+                    foreach (input p in ad) Child4.child4.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
                     this.Dirty = false;
                 }
 

@@ -270,7 +270,8 @@ namespace JalsaDex.Tests
             try
             {
                 bool select = false;
-                string mine = null, template = null;
+                string mine = null, template = null, back = null;
+                Size ellipse = Size.Empty;
                 var seen = Ui.Run(() =>
                 {
                     dir = Path.Combine(Application.StartupPath, "Templates");
@@ -283,6 +284,11 @@ namespace JalsaDex.Tests
                     NewCard();
                     Add("Text", Child1.child, "design template");
                     Add("Rectangle", Child1.child);
+                    M.toolStripButton_Back.PerformClick();
+                    ellipse = Add("Ellipse", Child4.child4).Size;
+                    Add("Text", Child4.child4, "design template back");
+                    back = Texts(Child4.child4);
+                    M.toolStripButton_Front.PerformClick();
                     M.savefile2 = file;
                     Ui.Call(M, "saveDesignLogAsToolStripMenuItem_Click", M, EventArgs.Empty);
                     template = Texts(Child1.child);
@@ -292,6 +298,8 @@ namespace JalsaDex.Tests
                     Ui.Call(M, "toolStripButton15_Click", M, EventArgs.Empty);
                     Assert.False(Templates.temp.Visible);
                     Assert.Equal(template, Texts(Child1.child));
+                    Assert.Equal(back, Texts(Child4.child4));
+                    Assert.Equal(ellipse, Child4.child4.Controls.Cast<UserControl2>().Single(c => c.Name == "UserControl1").Size);
 
                     Add("Star", Child1.child);
                     mine = Texts(Child1.child);
