@@ -731,9 +731,18 @@ namespace JalsaDex
                     {
                         Child1.child.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
                     }
-                    foreach (input p in ab) Child2.child2.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
-                    foreach (input p in ac) Child3.child3.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
-                    foreach (input p in ad) Child4.child4.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
+                    foreach (input p in ab)
+                    {
+                        Child2.child2.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
+                    }
+                    foreach (input p in ac)
+                    {
+                        Child3.child3.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
+                    }
+                    foreach (input p in ad)
+                    {
+                        Child4.child4.ZoomInOutfittowindow(p.currentsize, p.fitwindwsize);
+                    }
                     this.Dirty = false;
                 }
 
